@@ -94,6 +94,7 @@ namespace Animation_Manager
 
         private bool close = false;          // zamyka okienko
         private bool ApExit = false;          // zamyka okienko
+        private bool isGraphic = false;       // czy programowana jest grafika
 
         private double timer = 0d;
 

@@ -1199,7 +1199,7 @@ namespace Animation_Manager
                         int buildnew= 0;
                         doExe = 0;
                         buildnew= 0;
-                        packet = ba.createBonoAnimation(Bonologo);
+                        packet = ba.createBonoAnimation((System.Drawing.Bitmap)Bonologo);
                         if (StaryNr != Convert.ToInt32(textNumberGraphic.Text))
                         {
                             ba.BuildPacket(packet, Convert.ToInt32(textNumberGraphic.Text), buildnew);
