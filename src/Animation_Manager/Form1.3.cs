@@ -562,7 +562,7 @@ namespace Animation_Manager
                 else if (wybranyprotnovi)
                 {
                     novi = false;
-                    while (!tcpconnnovi(ipbox.Text, tcpportbox.Text) && !ApExit)
+                    while (!tcpconnxml(ipbox.Text, tcpportbox.Text) && !ApExit)
                     {
                         bool ac = tcpconnxml(ipbox.Text, tcpportbox.Text);
                         if (!ac)

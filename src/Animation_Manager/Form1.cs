@@ -243,10 +243,9 @@ namespace Animation_Manager
                         model = text.Substring(0, text.IndexOf("/"));
                         lenghtOfKMODEL = text.IndexOf("/");
                         text = text.Substring(lenghtOfKMODEL + 1);
-                        com = text.Substring(0, text.IndexOf("/"));
-                        lenghtOfKMODEL = text.IndexOf("/");
-                        text = text.Substring(lenghtOfKMODEL + 1);
-                        speed = text;
+                        com = comboBox1.Text.Substring(0, comboBox1.Text.LastIndexOf(" /"));
+                        com = com.Substring(com.LastIndexOf(" /") + 2);
+                        speed = comboBox1.Text.Substring(comboBox1.Text.LastIndexOf(" /") + 2);
                         protocoolname = downloadprotocool();
                         if (radioButton3.Checked == true && (protocoolname.CompareTo("LORRERIO") == 0 && checkBox1.Checked == false && radioHDE.Checked == true && PrinterVersion == VERSION_HDE))
                             dr = MessageBox.Show("Aktualnie wybranym protokołem komunikacji w drukarce jest Lorrerio. " +
@@ -259,10 +258,9 @@ namespace Animation_Manager
                         model = text.Substring(0, text.IndexOf("/"));
                         lenghtOfKMODEL = text.IndexOf("/");
                         text = text.Substring(lenghtOfKMODEL + 1);
-                        com = text.Substring(0, text.IndexOf("/"));
-                        lenghtOfKMODEL = text.IndexOf("/");
-                        text = text.Substring(lenghtOfKMODEL + 1);
-                        speed = text;
+                        com = comboBox1.Text.Substring(0, comboBox1.Text.LastIndexOf(" /"));
+                        com = com.Substring(com.LastIndexOf(" /") + 2);
+                        speed = comboBox1.Text.Substring(comboBox1.Text.LastIndexOf(" /") + 2);
                         protocoolname = downloadprotocoolxml();
                         if (radioButton4.Checked == true && protocoolname.CompareTo("XML") == 0 && checkBox1.Checked == false && radioHDE.Checked == true && !model.Contains(" HD E 2. "))
                             dr = MessageBox.Show("Aktualnie wybranym protokołem komunikacji w drukarce jest XML. " +
@@ -423,7 +421,6 @@ namespace Animation_Manager
                     if (!checkBox1.Checked)
                     {
                         protocoolname = downloadprotocool();
-                        wybranyprotnovi = true;
                         if (radioButton3.Checked == true && protocoolname.CompareTo("LORRERIO") == 0 && checkBox1.Checked == false && (radioHDE.Checked == true || radioDelio.Checked == true))
                         {
                             dialogResult = MessageBox.Show("Aktualnie wybranym protokołem komunikacji w drukarce jest Lorrerio. " +

@@ -759,7 +759,7 @@ namespace Animation_Manager
         {
             try
             {
-                if (serialPort1.IsOpen == false)
+                if (rs && serialPort1.IsOpen == false)
                     serialPort1.Open();
                if (!pc2)
                 {

@@ -1,0 +1,124 @@
+using System.Linq;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Animation_Manager.Tests
+{
+    //zadania 2, 3 i 4: połączenie przez RS232, automatyczne wykrycie drukarki, TCP/IP
+    public class ConnectionTests
+    {
+        //od powitania do wyboru rodzaju połączenia dla HD E
+        internal static void ToConnectionType(Gui gui)
+        {
+            gui.Next();
+            gui.Check("radioHDE");
+            gui.Next();
+            Assert.True(gui.Shown("pan_typ"));
+        }
+
+        [Fact]
+        public void Rs232WithChosenPortAndSpeedConnectsAndIsRemembered()
+        {
+            using (Printer printer = new Printer("hde2", "lorrerio"))
+            using (Gui gui = new Gui())
+            {
+                ToConnectionType(gui);
+                gui.Next();
+                gui.Next();
+                Assert.True(gui.Shown("pan_comreczna"));
+                gui.C<ComboBox>("portcmbox").Text = printer.Tty;
+                gui.C<ComboBox>("speedbox").Text = "19200";
+                gui.Reply("OK");
+                gui.Next();
+                Assert.True(gui.Shown("pan_tryboperacji"));
+                Assert.Contains(gui.Messages, m => m.Contains("Test połączenia: OK."));
+                Assert.Equal(printer.Tty, Properties.Settings.Default.com);
+                Assert.Equal("19200", Properties.Settings.Default.speed);
+                Assert.True(printer.Logged("rs232"));
+            }
+        }
+
+        [Fact]
+        public void WrongPortEndsInTheProgramsMessage()
+        {
+            using (Gui gui = new Gui())
+            {
+                ToConnectionType(gui);
+                gui.Next();
+                gui.Next();
+                gui.C<ComboBox>("portcmbox").Text = "/dev/ttyS29";
+                gui.C<ComboBox>("speedbox").Text = "9600";
+                gui.Reply("No");
+                gui.Next();
+                Assert.True(gui.Shown("pan_comreczna"));
+                Assert.Contains(gui.Messages, m => m.Contains("automatycznego wyszukania"));
+            }
+        }
+
+        [Fact]
+        public void AutodetectFindsThePrinterSwitchesToXmlAndRestoresOnClose()
+        {
+            using (Printer printer = new Printer("hde2", "lorrerio"))
+            using (Gui gui = new Gui())
+            {
+                ToConnectionType(gui);
+                gui.C<CheckBox>("checkBox1").Checked = true;
+                gui.Next();
+                Assert.True(gui.Shown("pan_comautodetekcja"));
+                ComboBox found = gui.C<ComboBox>("comboBox1");
+                Assert.Contains(found.Items.Cast<object>(), i => i.ToString().StartsWith("LORRERIO/ HD E/2.01 /" + printer.Tty + " /"));
+                gui.Reply("OK");
+                gui.Next();
+                Assert.True(gui.Shown("pan_tryboperacji"));
+                Assert.Equal("xml", printer.State["protocol"]);
+                gui.Form.Close();
+                Gui.Pump(500);
+                Assert.Equal("lorrerio", printer.State["protocol"]);
+            }
+        }
+
+        [Fact]
+        public void TcpWithProtocolFoundConnectsAndIsRemembered()
+        {
+            using (Printer printer = new Printer("hde3", "xml"))
+            using (Gui gui = new Gui())
+            {
+                ToConnectionType(gui);
+                gui.Check("radioButton2");
+                gui.Next();
+                gui.Check("radioButton6");
+                gui.Next();
+                Assert.True(gui.Shown("pantcpip"));
+                gui.C<TextBox>("ipbox").Text = "127.0.0.1";
+                gui.C<TextBox>("tcpportbox").Text = printer.Port.ToString();
+                gui.Reply("OK");
+                gui.Next();
+                Assert.True(gui.Shown("pan_tryboperacji"));
+                Assert.Equal("127.0.0.1", Properties.Settings.Default.ipadress);
+                Assert.True(printer.Logged("tcp"));
+            }
+        }
+
+        [Fact]
+        public void TcpSwitchToFasterProtocolIsUndoneOnClose()
+        {
+            using (Printer printer = new Printer("hde2", "lorrerio"))
+            using (Gui gui = new Gui())
+            {
+                ToConnectionType(gui);
+                gui.Check("radioButton2");
+                gui.C<CheckBox>("checkBox1").Checked = true;
+                gui.Next();
+                gui.C<TextBox>("ipbox").Text = "127.0.0.1";
+                gui.C<TextBox>("tcpportbox").Text = printer.Port.ToString();
+                gui.Reply("OK");
+                gui.Next();
+                Assert.True(gui.Shown("pan_tryboperacji"));
+                Assert.Equal("xml", printer.State["protocol"]);
+                gui.Form.Close();
+                Gui.Pump(500);
+                Assert.Equal("lorrerio", printer.State["protocol"]);
+            }
+        }
+    }
+}
