@@ -513,6 +513,7 @@ namespace Animation_Manager
         private void Form1_FormClosing(object sender, FormClosingEventArgs e)
         {
             DialogResult dialogResult = DialogResult.Abort;
+            if (close) return; //Application.Exit w Mono ponownie wywołuje FormClosing
             close = true;
             if (rs)
             {

@@ -11,7 +11,7 @@ namespace Animation_Manager.Tests
     sealed class Printer : IDisposable
     {
         public readonly int Port = FreePort();
-        public readonly string Tty = "/dev/ttyS20";
+        public readonly string Tty = Environment.GetEnvironmentVariable("PRINTER_TTY") ?? "/dev/ttyS20";
         public readonly List<string> Log = new List<string>();
         readonly string stateFile = Path.GetTempFileName();
         readonly Process process;
@@ -25,7 +25,7 @@ namespace Animation_Manager.Tests
             info.UseShellExecute = false;
             info.RedirectStandardOutput = true;
             process = Process.Start(info);
-            process.OutputDataReceived += (s, e) => { if (e.Data != null) lock (Log) Log.Add(e.Data); };
+            process.OutputDataReceived += (s, e) => { if (e.Data != null) lock (Log) { Log.Add(e.Data); } };
             process.BeginOutputReadLine();
             DateTime end = DateTime.Now.AddSeconds(10);
             while (!Logged("gotowa:") && DateTime.Now < end) Thread.Sleep(50);
