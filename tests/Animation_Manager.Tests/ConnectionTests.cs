@@ -66,7 +66,7 @@ namespace Animation_Manager.Tests
                 gui.Next();
                 Assert.True(gui.Shown("pan_comautodetekcja"));
                 ComboBox found = gui.C<ComboBox>("comboBox1");
-                Assert.Contains(found.Items.Cast<object>(), i => i.ToString().StartsWith("LORRERIO/ HD E/2.01 /" + printer.Tty + " /"));
+                found.SelectedItem = found.Items.Cast<object>().Single(i => i.ToString().StartsWith("LORRERIO/ HD E/2.01 /" + printer.Tty + " /"));
                 gui.Reply("OK");
                 gui.Next();
                 Assert.True(gui.Shown("pan_tryboperacji"));

@@ -54,8 +54,9 @@ namespace Animation_Manager.Tests
 
         public void Dispose()
         {
-            if (!process.HasExited) process.Kill();
-            process.WaitForExit(5000);
+            //SIGTERM: drukarka sama usuwa dowiązanie portu
+            if (!process.HasExited) Process.Start("kill", process.Id.ToString()).WaitForExit();
+            if (!process.WaitForExit(5000)) process.Kill();
             Thread.Sleep(200);
             File.Delete(stateFile);
         }
