@@ -210,6 +210,7 @@ namespace Animation_Manager
                         }
                         Image newBitmap = logoImage.GetThumbnailImage(newWidth, newHeight, null, IntPtr.Zero);
                         logoImage = (Bitmap)newBitmap;
+                        logoImageRealWidth = logoImage.Width;
                         if (logoImage.Width % itemsPerLine != 0)
                         {
                             int temp1 = logoImage.Width % itemsPerLine;
@@ -332,7 +333,7 @@ namespace Animation_Manager
                 byte[] scan = new byte[(w + 7) / 8];
                 for (int x = 0; x < w; x++)
                     if (img.GetPixel(x, y).GetBrightness() >= 0.5) scan[x / 8] |= (byte)(0x80 >> (x % 8));
-                Marshal.Copy(scan, 0, (IntPtr)((int)data.Scan0 + data.Stride * y), scan.Length);
+                Marshal.Copy(scan, 0, (IntPtr)((long)data.Scan0 + data.Stride * y), scan.Length); //long: w procesie 64-bitowym adres nie mieści się w int
             }
             bmp.UnlockBits(data);
             return bmp;
@@ -380,7 +381,7 @@ namespace Animation_Manager
                         && PrinterVersion != VERSION_HDE_ONLINE)
                         graphicNumber = numberofgraphic(comboBox3.Text);
                     else
-                        graphicNumber = (int)numericUpDown2.Value;
+                        graphicNumber = PlaylistGraphicForm.Number(numericUpDown2); //Mono: wpisany numer nie zawsze trafia do Value
                     if (novi)
                     {
                         x = 128;
@@ -418,7 +419,7 @@ namespace Animation_Manager
                             }
                             else
                             {
-                                if (sizebox < 4400)
+                                if (sizebox <= 4400)
                                 {
                                     attribute = "all";
                                 }

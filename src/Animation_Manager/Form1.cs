@@ -851,7 +851,7 @@ namespace Animation_Manager
                 if (comdelgrap.Text != "" || PrinterVersion == VERSION_HDE2 || PrinterVersion == VERSION_HDE3 || PrinterVersion==VERSION_DEON4 || PrinterVersion==VERSION_HDE_ONLINE)
                 {
                     int n;
-                    if (PrinterVersion == VERSION_HDE2 || PrinterVersion == VERSION_HDE3 || PrinterVersion==VERSION_DEON4 || PrinterVersion==VERSION_HDE_ONLINE) n = (int)numericUpDown3.Value;
+                    if (PrinterVersion == VERSION_HDE2 || PrinterVersion == VERSION_HDE3 || PrinterVersion==VERSION_DEON4 || PrinterVersion==VERSION_HDE_ONLINE) n = PlaylistGraphicForm.Number(numericUpDown3); //Mono: wpisany numer nie zawsze trafia do Value
                     else n = numberofgraphic(comdelgrap.Text);
 
 
@@ -971,9 +971,9 @@ namespace Animation_Manager
                         {
                             pandodgraphic.Visible = true;
                             pan_operacje_printers.Visible = false;
-                            label100.Visible = false;
-                            numericUpDown3.Visible = false;
-                            comdelgrap.Visible = true;
+                            label99.Visible = false;
+                            numericUpDown2.Visible = false;
+                            comboBox3.Visible = true;
                             comboBox3.Items.Clear();
                             comboBox3.Items.Add("Nagłówek graficzny");
                             for (int i = 1; i < 11; i++)
@@ -1111,6 +1111,7 @@ namespace Animation_Manager
 
                 try
                 {
+                    ba = new BonoAnimation(this); //po „Pomiń” na pan_progr_graf ba nie było utworzone
                     int rc, date_act;
                     if (checkBox2.Checked) date_act = 1; else date_act = 0;
                     string edate, edate2, edate3, nag11, mies11, dzien12, bhsta, bmsta, etsta, etsta1;
@@ -1151,7 +1152,7 @@ namespace Animation_Manager
                     if (checkBox10.Checked) rc = 1; else rc = 0;
 
                     ba.createSchedule(date_act, 0, Convert.ToInt32(textnumberclip.Text), edate, edate2, edate3, BHour1, BMinutes1, 1, dzien12, bhsta, bmsta, EHour1, EMinutes1, 1, sum, textreplays.Text);
-                    ba.createClipSettings(rc, Convert.ToInt32(textTimeAfterReceipt.Text), edate, edate2, edate3, nag11, mies11, 1, dzien12, bhsta, bmsta, etsta, etsta1, 1, Convert.ToInt32(textreplays.Text), (int)NumericRefreshScreen.Value, 0);
+                    ba.createClipSettings(rc, Convert.ToInt32(textTimeAfterReceipt.Text), edate, edate2, edate3, nag11, mies11, 1, dzien12, bhsta, bmsta, etsta, etsta1, 1, Convert.ToInt32(textreplays.Text), PlaylistGraphicForm.Number(NumericRefreshScreen), 0); //Mono: wpisana liczba nie zawsze trafia do Value
 
                     pan_lista_odtw.Visible = false;
                     pan_progr_reklam.Visible = true;

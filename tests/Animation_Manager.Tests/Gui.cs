@@ -98,14 +98,14 @@ namespace Animation_Manager.Tests
             }
         }
 
-        //okno wyboru pliku Mono: ścieżka w pierwszym polu ComboBox i przycisk "Open"
+        //okno wyboru pliku Mono: ścieżka w edytowalnym polu ComboBox i przycisk "Open"
         public void ChooseFile(string path)
         {
             OnDialog = f =>
             {
                 if (f.GetType().Name != "DialogForm") return;
                 OnDialog = null;
-                Find<ComboBox>(f)[0].Text = path;
+                Find<ComboBox>(f).Find(c => c.DropDownStyle != ComboBoxStyle.DropDownList).Text = path;
                 foreach (Button b in Find<Button>(f)) if (b.Text == "Open") b.PerformClick();
             };
         }
