@@ -643,7 +643,7 @@ namespace Animation_Manager
                     try
                     {
                         string receivedstring = readPacket(stream, "</packet>", 10000);
-                        if (receivedstring.Length > 0)
+                        if (receivedstring.Contains("lastcommanderror=\"no\"")) //jak przy RS232: potwierdzenie bez błędu
                             return true;
                         else return false;
                     }
@@ -927,7 +927,7 @@ namespace Animation_Manager
                             fileInBase64 = "";
                             System.GC.Collect();
 
-                            this.Invoke(new Action(() => { if (!comboBox2.Items.Contains(shortname)) { comboBox2.Items.Add(this.shortname); comboBox2.SelectedIndex = 0; } }));
+                            this.Invoke(new Action(() => { if (!comboBox2.Items.Contains(shortname)) { comboBox2.Items.Add(shortname); comboBox2.SelectedIndex = 0; } }));
                         }
                     }
                     //zwiększenie progressbaru

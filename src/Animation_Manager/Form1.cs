@@ -579,7 +579,7 @@ namespace Animation_Manager
                 {
                     pan_dodanima.Visible = true;
                     pan_tryboperacji.Visible = false;
-                    isGraphic = true;
+                    isGraphic = false;
                 }
 
                 else if (radiodel.Checked == true)

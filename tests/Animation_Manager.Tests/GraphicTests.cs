@@ -55,18 +55,15 @@ namespace Animation_Manager.Tests
             return hex.ToString();
         }
 
-        //okno przycisku: wybór pliku Mono (ścieżka w edytowalnym "File name"; Gui.ChooseFile trafia w listę typów) albo punkt na BonoScreen
+        //okno przycisku: wybór pliku albo punkt na BonoScreen
         static void Dialog(Gui gui, string button, string path, int x = 0, int y = 0)
         {
-            gui.OnDialog = f =>
+            if (path != null) gui.ChooseFile(path);
+            else gui.OnDialog = f =>
             {
                 gui.OnDialog = null;
-                foreach (Control c in f.Controls)
-                    if (c.GetType() == typeof(ComboBox) && ((ComboBox)c).DropDownStyle == ComboBoxStyle.DropDown) c.Text = path;
-                foreach (Control c in f.Controls) if (c.Text == "Open") ((Button)c).PerformClick();
-                if (f is BonoScreen)
-                    typeof(Control).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f.Controls.Find("ScreenBox", true)[0],
-                        new object[] { new MouseEventArgs(MouseButtons.Left, 1, x * BonoScreen.Zoom + 1, y * BonoScreen.Zoom + 1, 0) });
+                typeof(Control).GetMethod("OnMouseClick", BindingFlags.Instance | BindingFlags.NonPublic).Invoke(f.Controls.Find("ScreenBox", true)[0],
+                    new object[] { new MouseEventArgs(MouseButtons.Left, 1, x * BonoScreen.Zoom + 1, y * BonoScreen.Zoom + 1, 0) });
             };
             gui.Click(button);
         }

@@ -98,14 +98,17 @@ namespace Animation_Manager.Tests
             }
         }
 
-        //okno wyboru pliku Mono: ścieżka w edytowalnym polu ComboBox i przycisk "Open"
+        //okno wyboru pliku Mono: ścieżka w polu "File name" (ComboBox DropDown), potem "Open"; dopiero gdy widać
+        //zawartość katalogu: okno wczytuje go w tle, a zamknięte w trakcie potrafi zablokować program
         public void ChooseFile(string path)
         {
+            int ticks = 0;
             OnDialog = f =>
             {
-                if (f.GetType().Name != "DialogForm") return;
+                ListView view = Find<ListView>(f).Find(v => true);
+                if (f.GetType().Name != "DialogForm" || ++ticks < 20 && (ticks < 3 || view == null || view.Items.Count == 0)) return;
                 OnDialog = null;
-                Find<ComboBox>(f).Find(c => c.DropDownStyle != ComboBoxStyle.DropDownList).Text = path;
+                Find<ComboBox>(f).Find(c => c.DropDownStyle == ComboBoxStyle.DropDown).Text = path;
                 foreach (Button b in Find<Button>(f)) if (b.Text == "Open") b.PerformClick();
             };
         }

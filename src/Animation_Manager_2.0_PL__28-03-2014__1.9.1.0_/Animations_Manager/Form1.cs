@@ -388,7 +388,7 @@ namespace Animation_Manager
             }
             else
             {
-            if ((args.Count() > 0 || args.Contains("PC2")) & novrs)
+            if ((args.Count() > 0 && args.Contains("PC2")) & novrs)
                 ret = "PC2";
             else
                 if (args.Count() <= 0 || (args.Contains("PC1") & novrs))

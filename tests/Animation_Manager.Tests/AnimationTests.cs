@@ -1,0 +1,280 @@
+using System;
+using System.Drawing;
+using System.Drawing.Imaging;
+using System.IO;
+using System.Linq;
+using System.Text.RegularExpressions;
+using System.Threading;
+using System.Windows.Forms;
+using Xunit;
+
+namespace Animation_Manager.Tests
+{
+    //zadania 5-9 i 17: animacje HD E (programowanie, usuwanie, aktywna, wyłączenie) i błędy drukarki
+    public class AnimationTests : IDisposable
+    {
+        readonly string dir = Path.Combine(Path.GetTempPath(), "anim" + Guid.NewGuid().ToString("N"));
+
+        public AnimationTests() { Directory.CreateDirectory(dir); }
+        public void Dispose() { Directory.Delete(dir, true); }
+
+        //plik PNG z losowymi punktami (dots: ile)
+        string Png(string name, int w, int h, int dots = 100)
+        {
+            string path = Path.Combine(dir, name);
+            Random r = new Random(name.Length * 7919 + w);
+            using (Bitmap b = new Bitmap(w, h))
+            {
+                for (int i = 0; i < dots; i++) b.SetPixel(r.Next(w), r.Next(h), Color.FromArgb(r.Next()));
+                b.Save(path, ImageFormat.Png);
+            }
+            return path;
+        }
+
+        //od powitania do wyboru operacji: RS232 albo TCP/IP, LORRERIO albo XML
+        static void Connect(Gui gui, Printer printer, bool tcp, bool xml, string speed = "9600")
+        {
+            ConnectionTests.ToConnectionType(gui);
+            if (tcp) gui.Check("radioButton2");
+            gui.Next();
+            if (xml) gui.Check("radioButton3");
+            gui.Next();
+            if (tcp)
+            {
+                gui.C<TextBox>("ipbox").Text = "127.0.0.1";
+                gui.C<TextBox>("tcpportbox").Text = printer.Port.ToString();
+            }
+            else
+            {
+                gui.C<ComboBox>("portcmbox").Text = printer.Tty;
+                gui.C<ComboBox>("speedbox").Text = speed;
+            }
+            gui.Reply("OK");
+            gui.Next();
+            Assert.True(gui.Shown("pan_tryboperacji"));
+        }
+
+        static void Choose(Gui gui, string path)
+        {
+            gui.ChooseFile(path);
+            gui.Click("button4");
+        }
+
+        //SendAnimation na własnym wątku: okno obsługuje komunikaty, aż wątek skończy
+        static void Send(Gui gui)
+        {
+            gui.Next();
+            Assert.True(gui.Until(() => gui.Shown("pankoniec") && !gui.Field<Thread>("newThread").IsAlive, 60));
+        }
+
+        void Program(Gui gui, params string[] files)
+        {
+            gui.Check("radioadd");
+            gui.Next();
+            Assert.True(gui.Shown("pan_dodanima"));
+            foreach (string f in files) Choose(gui, f);
+            Send(gui);
+            gui.Click("button5"); //"Wykonaj kolejną operację"
+            Assert.True(gui.Shown("pan_tryboperacji"));
+        }
+
+        static string[] Names(Printer printer)
+        {
+            return ((object[])printer.State["animations"]).Select(a => (string)((dynamic)a)["name"]).ToArray();
+        }
+
+        static byte[] Stored(Printer printer, string name)
+        {
+            foreach (dynamic a in printer.State["animations"])
+                if (a["name"] == name) return Convert.FromBase64String(a["data"]);
+            return null;
+        }
+
+        static int FirstChunk(Printer printer)
+        {
+            lock (printer.Log)
+                foreach (string l in printer.Log)
+                {
+                    Match m = Regex.Match(l, @"część 1, (\d+)/");
+                    if (m.Success) return int.Parse(m.Groups[1].Value);
+                }
+            return 0;
+        }
+
+        [Fact]
+        public void Job5_AnimationsUpTo480x272AreStoredByteForByte()
+        {
+            using (Printer printer = new Printer("hde2", "lorrerio"))
+            using (Gui gui = new Gui())
+            {
+                Connect(gui, printer, false, false);
+                string a = Png("a.png", 480, 272), b = Png("b.png", 100, 50);
+                gui.Check("radioadd");
+                gui.Next();
+                Choose(gui, a);
+                Choose(gui, Png("duza.png", 481, 272));
+                Choose(gui, b);
+                Assert.Contains(gui.Messages, m => m.Contains("duza.png ponieważ jej rozdzielczość jest zbyt duża"));
+                Assert.Equal(2, gui.C<ListBox>("listBox1").Items.Count);
+                Send(gui);
+                Assert.Equal(new[] { "a.png", "b.png" }, Names(printer));
+                Assert.Equal(File.ReadAllBytes(a), Stored(printer, "a.png"));
+                Assert.Equal(File.ReadAllBytes(b), Stored(printer, "b.png"));
+            }
+        }
+
+        [Fact]
+        public void Job5_CancelStopsALongTransfer()
+        {
+            using (Printer printer = new Printer("hde1", "lorrerio"))
+            using (Gui gui = new Gui())
+            {
+                Connect(gui, printer, true, false);
+                gui.Check("radioadd");
+                gui.Next();
+                Choose(gui, Png("dluga.png", 480, 272, 60000));
+                gui.Next();
+                Assert.True(gui.Until(() => printer.Logged("część 3,"), 20));
+                Assert.Equal(1024, FirstChunk(printer));
+                gui.Click("cancelbtn");
+                Assert.True(gui.Until(() => gui.Shown("pankoniec") && !gui.Field<Thread>("newThread").IsAlive, 20));
+                Assert.Empty(printer.State["animations"]);
+                Assert.True(printer.State["animation_upload"]["received"] < printer.State["animation_upload"]["size"]);
+            }
+        }
+
+        [Fact]
+        public void Job6_DeleteOneChosenFromThePrintersList()
+        {
+            using (Printer printer = new Printer("hde3", "xml"))
+            using (Gui gui = new Gui())
+            {
+                Connect(gui, printer, true, true);
+                Program(gui, Png("a.png", 20, 20), Png("b.png", 30, 30));
+                gui.Check("radiodel");
+                gui.Next();
+                ComboBox names = gui.C<ComboBox>("comboBox2");
+                Assert.Equal(new object[] { "a.png", "b.png" }, names.Items.Cast<object>());
+                names.SelectedItem = "b.png";
+                gui.Reply("OK");
+                gui.Next();
+                Assert.Equal(new[] { "a.png" }, Names(printer));
+                Assert.DoesNotContain("b.png", names.Items.Cast<object>());
+            }
+        }
+
+        [Fact]
+        public void Job7_DeleteAllAfterConfirmation()
+        {
+            using (Printer printer = new Printer("hde2", "lorrerio"))
+            using (Gui gui = new Gui())
+            {
+                Connect(gui, printer, true, false);
+                Program(gui, Png("a.png", 20, 20), Png("b.png", 30, 30));
+                gui.Check("radiodelall");
+                gui.Reply("No");
+                gui.Next();
+                Assert.Equal(2, Names(printer).Length);
+                gui.Reply("Yes", "OK");
+                gui.Next();
+                Assert.Empty(Names(printer));
+            }
+        }
+
+        //HD E 1 nie podaje listy: w polu są animacje zaprogramowane w tej sesji, nazwę można też wpisać
+        [Fact]
+        public void Job8And9_ActiveWithItsSecondsThenTurnedOff()
+        {
+            using (Printer printer = new Printer("hde1", "xml"))
+            using (Gui gui = new Gui())
+            {
+                Connect(gui, printer, false, true);
+                Program(gui, Png("a.png", 20, 20), Png("b.png", 30, 30));
+                gui.Check("radioButton5");
+                gui.Next();
+                ComboBox names = gui.C<ComboBox>("comboBox2");
+                Assert.Equal(new object[] { "a.png", "b.png" }, names.Items.Cast<object>().OrderBy(n => n));
+                names.Text = "a.png";
+                gui.C<NumericUpDown>("numericUpDown1").Value = 25;
+                gui.Reply("OK");
+                gui.Next();
+                Assert.True(gui.Until(() => printer.State["config"]["103"] == "25", 3));
+                Assert.Equal("a.png", printer.State["active_animation"]);
+                Assert.True(printer.State["animation_shown"]);
+                gui.Click("button3");
+                gui.Check("radiowyl");
+                gui.Reply("OK");
+                gui.Next();
+                Assert.True(gui.Until(() => !printer.State["animation_shown"], 3));
+                Assert.Equal("a.png", printer.State["active_animation"]);
+            }
+        }
+
+        //LORRERIO: ENQ i #n po RS232; XML: <enq/> i <error action="get"> po TCP/IP
+        [Fact]
+        public void Job17_RefusedDeleteIsPrintedWithTheErrorsPolishName()
+        {
+            foreach (bool xml in new[] { false, true })
+                using (Printer printer = new Printer("hde1", xml ? "xml" : "lorrerio"))
+                using (Gui gui = new Gui())
+                {
+                    Connect(gui, printer, xml, xml);
+                    Program(gui, Png("a.png", 20, 20));
+                    gui.Check("radiodel");
+                    gui.Next();
+                    gui.C<ComboBox>("comboBox2").Text = "brak.png";
+                    gui.Reply("OK", "OK");
+                    gui.Next();
+                    Assert.Equal(new object[] { new object[] { "Błąd programowania animacji", "Nieprawidłowy nazwa" } }, printer.State["printouts"]);
+                    Assert.Contains(gui.Messages, m => m == "Drukarka zgłosiła błąd.: Nie udało się usunąć animacji.");
+                    Assert.Equal(new[] { "a.png" }, Names(printer));
+                }
+        }
+
+        //wielkość części pliku: wersja drukarki, protokół, port (PC2 po TCP/IP) i szybkość RS232
+        [Fact]
+        public void ChunkSizeFollowsVersionProtocolPortAndSpeed()
+        {
+            var cases = new[]
+            {
+                new { model = "hde1", tcp = false, xml = true, speed = "9600", chunk = 4500 },
+                new { model = "hde2", tcp = true, xml = false, speed = "", chunk = 49000 },
+                new { model = "hde2", tcp = false, xml = false, speed = "9600", chunk = 1024 },
+                new { model = "hde3", tcp = false, xml = false, speed = "19200", chunk = 18000 },
+                new { model = "hde2", tcp = false, xml = true, speed = "19200", chunk = 10000 },
+            };
+            string file = Png("c.png", 200, 200, 9000);
+            foreach (var c in cases)
+                using (Printer printer = new Printer(c.model, c.xml ? "xml" : "lorrerio"))
+                using (Gui gui = new Gui())
+                {
+                    Connect(gui, printer, c.tcp, c.xml, c.speed);
+                    Program(gui, file);
+                    Assert.True(c.chunk == FirstChunk(printer), c.model + (c.tcp ? " TCP " : " RS232 ") + c.speed + ": " + FirstChunk(printer));
+                    Assert.Equal(File.ReadAllBytes(file), Stored(printer, "c.png"));
+                }
+        }
+
+        //numer błędu odczytany z drukarki (#n albo <error action="get">) po obu łączach; 0: brak wydruku
+        [Fact]
+        public void ErrorNumberIsReadAndPrintedOverBothLinksInBothProtocols()
+        {
+            foreach (bool xml in new[] { false, true })
+                foreach (bool tcp in new[] { false, true })
+                    using (Printer printer = new Printer("hde1", xml ? "xml" : "lorrerio"))
+                    using (Gui gui = new Gui())
+                    {
+                        Connect(gui, printer, tcp, xml);
+                        string check = xml ? "checkErrXml" : "checkErrNo";
+                        Assert.True((bool)gui.Call(check));
+                        Assert.Empty(printer.State["printouts"]);
+                        gui.Call("SendPacket", xml ? new XMLPacket().createpacket("<nieznany/>") : new LorrerioPacket().CreatePacket("nieznany"));
+                        Assert.True(gui.Until(() => printer.State["last_error"] == 1022, 3));
+                        Assert.False((bool)gui.Call(check));
+                        Assert.Equal(1022, gui.Field<int>("ernumber"));
+                        Assert.True(gui.Until(() => printer.State["printouts"].Length == 1, 3));
+                        Assert.Equal(new object[] { "Błąd programowania animacji", "Nierozpoznany rozkaz" }, printer.State["printouts"][0]);
+                    }
+        }
+    }
+}
