@@ -769,7 +769,7 @@ namespace Animation_Manager
                         MessageBox.Show("Polecenie zostało wysłane do drukarki.", "Wysłano dane.", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
 
-                        SetActiveAnimation(numericUpDown1.Value.ToString());
+                        SetActiveAnimation(PlaylistGraphicForm.Number(numericUpDown1).ToString()); //Mono: wpisana liczba nie zawsze trafia do Value
                     }
                     else
                     {
