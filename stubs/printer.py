@@ -1,9 +1,9 @@
 #!/usr/bin/env python3
-# Stand-in for the fiscal printer (HD E, Bono E, Delio, Deon) that Animation Manager programs:
-# the printer is a device that cannot be had here. One printer, shared by a pseudo-terminal
-# (/dev/ttyS<N> -> /dev/pts/M) and TCP 127.0.0.1; it speaks the protocol of its config 5
-# (0/1 LORRERIO, 2 XML), keeps real bookkeeping and answers exactly as the program's readers
-# expect (see /work/shared/PRINTER.md). Standard library only.
+# Zastępcza drukarka (stand-in) fiskalna (HD E, Bono E, Delio, Deon) programowana przez Animation
+# Manager: drukarki jako urządzenia nie da się tu mieć. Jedna drukarka na pseudoterminalu
+# (/dev/ttyS<N> -> /dev/pts/M) i TCP 127.0.0.1; mówi protokołem z konfiguracji 5
+# (0/1 LORRERIO, 2 XML), prowadzi prawdziwy stan i odpowiada dokładnie tak, jak oczekują
+# czytniki programu (zob. /work/shared/PRINTER.md). Tylko biblioteka standardowa.
 import argparse, atexit, base64, errno, json, os, re, signal, socket, socketserver, sys
 import termios, threading, time, tty, zlib
 from datetime import datetime
@@ -13,7 +13,7 @@ ERRORS = {2: 'Nieprawidłowy bajt kontrolny', 3: 'Nieprawidłowa ilość paramet
           38: 'Nieprawidłowy nazwa', 1005: 'Nieprawidłowe dane', 1022: 'Nierozpoznany rozkaz',
           1031: 'Rozkaz wysłany w niewłaściwym trybie', 1032: 'Nieprawidłowy wskaźnik ramki',
           1075: 'Nieprawidłowa grafika'}
-# model: LORRERIO #v text, XML version text, features, highest graphic slot, graphic max width/height
+# model: tekst LORRERIO #v, tekst wersji XML, funkcje, najwyższy numer grafiki, maks. szerokość/wysokość grafiki
 MODELS = {'hde1': ('HD E/1.05', 'HD E 1.05', {'anim'}, 50, 576, 256),
           'hde2': ('HD E/2.01', 'HD E 2.01', {'anim', 'playlist'}, 255, 576, 256),
           'hde3': ('HD E/3.00', 'HD E 3.00', {'anim', 'playlist'}, 255, 576, 256),
@@ -66,9 +66,9 @@ class Printer:
         self.model, self.state_file, self.link = model, state_file, ''
         self.ver_l, self.ver_x, self.feat, self.max_slot, self.gw, self.gh = MODELS[model]
         self.config = {i: '0' for i in range(120)}
-        # 5 protocol; 13/16 PC and PC2 speed codes (7 = 115200); 39..44 COM1..6 function as the
-        # LORRERIO ^c reader counts them, 42..47 as the XML reader does (1 = PC, 2 = PC2);
-        # 45/47 PC and PC2 port numbers; 96 playlist on; 103 seconds of the active animation
+        # 5 protokół; 13/16 kody prędkości PC i PC2 (7 = 115200); 39..44 funkcja COM1..6 wg
+        # czytnika LORRERIO ^c, 42..47 wg czytnika XML (1 = PC, 2 = PC2);
+        # 45/47 numery portów PC i PC2; 96 playlista włączona; 103 sekundy aktywnej animacji
         self.config.update({5: '2' if protocol == 'xml' else '1', 13: '7', 16: '7', 39: '1',
                             42: '1', 45: '1', 47: '2', 103: '10'})
         self.error = 0
@@ -86,7 +86,7 @@ class Printer:
         if feature not in self.feat:
             raise Refused(1022, 'model %s tego nie obsługuje' % self.model)
 
-    # ---- one unit of input from a link: ('enq', None) | ('lorrerio', body) | ('xml', content)
+    # ---- jedna porcja wejścia z łącza: ('enq', None) | ('lorrerio', body) | ('xml', content)
     def handle(self, link, kind, data):
         with self.lock:
             self.link = link
@@ -109,7 +109,7 @@ class Printer:
             except Refused as e:
                 self.error, reply = e.code, None
                 log(link + ':', 'błąd %d: %s%s' % (e.code, ERRORS[e.code], ' (%s)' % e.what if e.what else ''))
-            except Exception as e:  # a fault of the stand-in itself must not stop the link
+            except Exception as e:  # błąd samej zaślepki nie może zatrzymać łącza
                 reply = None
                 log(link + ':', 'BŁĄD ZAŚLEPKI: %r' % e)
             self.save()
@@ -117,7 +117,7 @@ class Printer:
 
     # ---- LORRERIO
     def lorrerio(self, body):
-        if body != b'#v':  # info() sends ESC P #v ESC \ without a checksum
+        if body != b'#v':  # info() wysyła ESC P #v ESC \ bez sumy kontrolnej
             if len(body) < 2 or body[-2:].upper() != xor_cc(body[:-2]):
                 raise Refused(2, 'ramka %r' % body[:40])
             body = body[:-2]
@@ -335,7 +335,7 @@ class Printer:
              (r'(\d+)@AP(.*)', l_bono_motion), (r'(\d+)@ALI(.*)', l_bono_schedule),
              (r'(\d+)@AL(.*)', l_bono_clip), (r'(\d+)@AC', l_bono_clear)]
 
-    # ---- shared by both protocols
+    # ---- wspólne dla obu protokołów
     def anim_chunk(self, first, name, size, data):
         self.need('anim')
         if not name or size <= 0 or not re.fullmatch(r'[A-Za-z0-9+/=]*', data):
@@ -410,7 +410,7 @@ class Printer:
     def xml(self, data):
         t = data.decode('cp1250', 'replace').strip()
         note = ''
-        if t.startswith('<packet>'):  # SendNonfiscalError wraps its packet in a second <packet>
+        if t.startswith('<packet>'):  # SendNonfiscalError opakowuje swój pakiet w drugi <packet>
             t, note = t[8:].strip(), ' [pakiet zagnieżdżony w <packet>]'
         m = re.match(r'<(\w+)((?:\s+\w+\s*=\s*"[^"]*")*)\s*(/?)>', t)
         if not m:
@@ -432,7 +432,7 @@ class Printer:
         return '<dle online="yes" />', 'dle: drukarka gotowa', True
 
     def x_info_version(self, a, body):
-        # six spaces: the value lands at 60 (info()) and 18 past the first "version" (ReadVersion)
+        # sześć spacji: wartość wypada na 60 (info()) i 18 za pierwszym "version" (ReadVersion)
         return '<info      action="version" version="%s" date="28-03-2014"></info>' % self.ver_x, \
             'wersja: ' + self.ver_x, False
 
@@ -486,7 +486,7 @@ class Printer:
     def x_animation_receiveplaylist(self, a, body):
         i = self.pl_index(a)
         p = self.playlists[i]
-        if p is None:  # 46 characters or fewer: ParsePlaylistXML shows an empty position
+        if p is None:  # 46 znaków lub mniej: ParsePlaylistXML pokazuje pustą pozycję
             return '<animation />', 'odczyt playlisty %d (pusta)' % i, False
         f = '%d-%m-%Y %H:%M:%S'
         return ('<animation action="receiveplaylist" id="%d" active="%d" name="%s" datetimestart="%s" '
@@ -506,7 +506,7 @@ class Printer:
             stop = datetime.strptime(a.get('datetimestop', ''), '%d-%m-%Y %H:%M:%S')
         except ValueError:
             raise Refused(7, '%s .. %s' % (a.get('datetimestart'), a.get('datetimestop')))
-        # PL_KEYS order: days, repeat, default, vertical, horizontal, clockvisible, display
+        # kolejność PL_KEYS: days, repeat, default, vertical, horizontal, clockvisible, display
         return None, self.set_playlist(i, v[0], a.get('name', ''), start, stop,
                                        [v[1], v[2], v[4], v[5], v[6], v[7], v[3]]), False
 
@@ -543,7 +543,7 @@ class Printer:
         self.printing = False
         return None, 'wydruk niefiskalny: ' + ' | '.join(lines), False
 
-    # ---- state as JSON for the tests
+    # ---- stan jako JSON dla testów
     def save(self):
         if not self.state_file:
             return
@@ -575,7 +575,7 @@ def xml_reply(content):
 
 
 class Parser:
-    """Cuts a byte stream into ENQ bytes, ESC P ... ESC \\ frames and <packet>...</packet>."""
+    """Dzieli strumień bajtów na bajty ENQ, ramki ESC P ... ESC \\ i <packet>...</packet>."""
     def __init__(self):
         self.buf, self.scan = bytearray(), 0
 
@@ -595,11 +595,11 @@ class Parser:
                 i = b.find(ESC, max(2, self.scan))
                 while i >= 0 and i + 1 < len(b) and b[i + 1] not in (0x5C, 0x50):
                     i = b.find(ESC, i + 1)
-                if i < 0 or i + 1 >= len(b):  # frame not complete yet
+                if i < 0 or i + 1 >= len(b):  # ramka jeszcze niekompletna
                     self.scan = len(b) - 1 if i < 0 else i
                     break
                 self.scan = 0
-                if b[i + 1] == 0x50:  # a new frame began: the unfinished one is dropped
+                if b[i + 1] == 0x50:  # zaczęła się nowa ramka: niedokończona odrzucona
                     del b[:i]
                     continue
                 out.append(('lorrerio', bytes(b[2:i])))
@@ -615,7 +615,7 @@ class Parser:
                     self.scan = max(8, len(b) - 8)
                     break
                 self.scan = 0
-                k = b.find(b'<packet>', 9, j)  # unfinished packet followed by a new one
+                k = b.find(b'<packet>', 9, j)  # niedokończony pakiet, po nim nowy
                 if k > 0:
                     del b[:k]
                     continue
@@ -628,7 +628,7 @@ class Parser:
 
 
 def serve_tty(printer, path):
-    master, slave = os.openpty()  # the slave stays open here too: no EOF/EIO when the program closes
+    master, slave = os.openpty()  # slave otwarty także tutaj: brak EOF/EIO po zamknięciu przez program
     tty.setraw(slave)
     pts = os.ttyname(slave)
     if os.path.islink(path):
@@ -651,7 +651,7 @@ def serve_tty(printer, path):
             for kind, payload in parser.feed(data):
                 reply = printer.handle('rs232', kind, payload)
                 if reply:
-                    # a real line loses what nobody read; the pty would keep it, so drop it
+                    # prawdziwa linia gubi to, czego nikt nie odczytał; pty by to trzymał, więc odrzucenie
                     termios.tcflush(slave, termios.TCIFLUSH)
                     while reply:
                         reply = reply[os.write(master, reply):]
@@ -675,7 +675,7 @@ def serve_tcp(printer, port):
                     for kind, payload in parser.feed(data):
                         reply = printer.handle(link, kind, payload)
                         if reply:
-                            self.request.sendall(reply)  # one write per reply
+                            self.request.sendall(reply)  # jeden zapis na odpowiedź
             except OSError:
                 pass
             log(link + ':', 'rozłączono')

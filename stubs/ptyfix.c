@@ -1,15 +1,15 @@
-/* Stand-in helper: the fiscal printer is a device that cannot be had here, so stubs/printer.py
- * plays it on a pseudo-terminal, and this LD_PRELOAD library makes Mono's SerialPort work on it.
- * 1. SerialPort.Open sets DTR/RTS with TIOCMGET/TIOCMSET/TIOCMBIS/TIOCMBIC, which a
- *    pseudo-terminal refuses ("Inappropriate ioctl for device"): for those four requests only,
- *    a refusal with ENOTTY or EINVAL becomes success (TIOCMGET reports CTS, DSR and CD up).
- * 2. DiscardOutBuffer (tcflush TCOFLUSH) on a pseudo-terminal would throw away what Write has
- *    just handed to the kernel before the stand-in has read it (Windows' Write returns once the
- *    bytes are sent, so there is nothing left to discard): on a pseudo-terminal slave the output
- *    half of a flush is skipped; the input half (DiscardInBuffer) is done as asked.
- * Everything else passes straight on.
- * Build: gcc -shared -fPIC -o stubs/ptyfix.so stubs/ptyfix.c -ldl
- * Use:   LD_PRELOAD=$PWD/stubs/ptyfix.so mono Animation_Manager.exe */
+/* Zastępcza biblioteka (stand-in): drukarki fiskalnej jako urządzenia nie da się tu mieć, więc
+ * stubs/printer.py udaje ją na pseudoterminalu, a ta biblioteka LD_PRELOAD uruchamia na nim SerialPort z Mono.
+ * 1. SerialPort.Open ustawia DTR/RTS przez TIOCMGET/TIOCMSET/TIOCMBIS/TIOCMBIC, czego
+ *    pseudoterminal odmawia ("Inappropriate ioctl for device"): tylko dla tych czterech żądań
+ *    odmowa z ENOTTY lub EINVAL staje się sukcesem (TIOCMGET zgłasza CTS, DSR i CD w górze).
+ * 2. DiscardOutBuffer (tcflush TCOFLUSH) na pseudoterminalu wyrzuciłby to, co Write właśnie
+ *    oddał jądru, zanim zaślepka to odczyta (Write w Windows wraca po wysłaniu bajtów,
+ *    więc nie ma już czego odrzucać): na slave pseudoterminala część wyjściowa flush
+ *    jest pomijana; część wejściowa (DiscardInBuffer) wykonywana zgodnie z żądaniem.
+ * Wszystko inne przechodzi bez zmian.
+ * Budowanie: gcc -shared -fPIC -o stubs/ptyfix.so stubs/ptyfix.c -ldl
+ * Użycie:    LD_PRELOAD=$PWD/stubs/ptyfix.so mono Animation_Manager.exe */
 #define _GNU_SOURCE
 #include <dlfcn.h>
 #include <errno.h>
@@ -48,7 +48,7 @@ int tcflush(int fd, int queue)
         real_tcflush = (int (*)(int, int))dlsym(RTLD_NEXT, "tcflush");
     if (fstat(fd, &st) == 0 && S_ISCHR(st.st_mode) && major(st.st_rdev) >= 136 && major(st.st_rdev) <= 143) {
         if (queue == TCOFLUSH)
-            return 0;  /* UNIX98 pty slave: keep what was written */
+            return 0;  /* slave pty UNIX98: zachowanie tego, co zapisano */
         if (queue == TCIOFLUSH)
             queue = TCIFLUSH;
     }
