@@ -339,5 +339,12 @@ namespace Animation_Manager
         {
             Application.Exit();
         }
+
+        //liczba z pola: w Mono wpisany tekst nie zawsze trafia do Value (ChangingText zostaje, gdy tekst się nie zmienił)
+        internal static int Number(NumericUpDown field)
+        {
+            decimal value;
+            return (int)(decimal.TryParse(field.Text, out value) ? Math.Max(field.Minimum, Math.Min(field.Maximum, value)) : field.Value);
+        }
     }
 }

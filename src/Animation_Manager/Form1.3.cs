@@ -381,7 +381,7 @@ namespace Animation_Manager
                         && PrinterVersion != VERSION_HDE_ONLINE)
                         graphicNumber = numberofgraphic(comboBox3.Text);
                     else
-                        graphicNumber = PlaylistGraphicForm.Number(numericUpDown2); //Mono: wpisany numer nie zawsze trafia do Value
+                        graphicNumber = Number(numericUpDown2); //Mono: wpisany numer nie zawsze trafia do Value
                     if (novi)
                     {
                         x = 128;

@@ -769,7 +769,7 @@ namespace Animation_Manager
                         MessageBox.Show("Polecenie zostało wysłane do drukarki.", "Wysłano dane.", MessageBoxButtons.OK, MessageBoxIcon.Information);
 
 
-                        SetActiveAnimation(PlaylistGraphicForm.Number(numericUpDown1).ToString()); //Mono: wpisana liczba nie zawsze trafia do Value
+                        SetActiveAnimation(Number(numericUpDown1).ToString()); //Mono: wpisana liczba nie zawsze trafia do Value
                     }
                     else
                     {
@@ -851,7 +851,7 @@ namespace Animation_Manager
                 if (comdelgrap.Text != "" || PrinterVersion == VERSION_HDE2 || PrinterVersion == VERSION_HDE3 || PrinterVersion==VERSION_DEON4 || PrinterVersion==VERSION_HDE_ONLINE)
                 {
                     int n;
-                    if (PrinterVersion == VERSION_HDE2 || PrinterVersion == VERSION_HDE3 || PrinterVersion==VERSION_DEON4 || PrinterVersion==VERSION_HDE_ONLINE) n = PlaylistGraphicForm.Number(numericUpDown3); //Mono: wpisany numer nie zawsze trafia do Value
+                    if (PrinterVersion == VERSION_HDE2 || PrinterVersion == VERSION_HDE3 || PrinterVersion==VERSION_DEON4 || PrinterVersion==VERSION_HDE_ONLINE) n = Number(numericUpDown3); //Mono: wpisany numer nie zawsze trafia do Value
                     else n = numberofgraphic(comdelgrap.Text);
 
 
@@ -1152,7 +1152,7 @@ namespace Animation_Manager
                     if (checkBox10.Checked) rc = 1; else rc = 0;
 
                     ba.createSchedule(date_act, 0, Convert.ToInt32(textnumberclip.Text), edate, edate2, edate3, BHour1, BMinutes1, 1, dzien12, bhsta, bmsta, EHour1, EMinutes1, 1, sum, textreplays.Text);
-                    ba.createClipSettings(rc, Convert.ToInt32(textTimeAfterReceipt.Text), edate, edate2, edate3, nag11, mies11, 1, dzien12, bhsta, bmsta, etsta, etsta1, 1, Convert.ToInt32(textreplays.Text), PlaylistGraphicForm.Number(NumericRefreshScreen), 0); //Mono: wpisana liczba nie zawsze trafia do Value
+                    ba.createClipSettings(rc, Convert.ToInt32(textTimeAfterReceipt.Text), edate, edate2, edate3, nag11, mies11, 1, dzien12, bhsta, bmsta, etsta, etsta1, 1, Convert.ToInt32(textreplays.Text), Number(NumericRefreshScreen), 0); //Mono: wpisana liczba nie zawsze trafia do Value
 
                     pan_lista_odtw.Visible = false;
                     pan_progr_reklam.Visible = true;

@@ -103,13 +103,6 @@ namespace Animation_Manager
             return date;
         }
 
-        //liczba z pola: w Mono wpisany tekst nie zawsze trafia do Value (ChangingText zostaje, gdy tekst się nie zmienił)
-        internal static int Number(NumericUpDown field)
-        {
-            decimal value;
-            return (int)(decimal.TryParse(field.Text, out value) ? Math.Max(field.Minimum, Math.Min(field.Maximum, value)) : field.Value);
-        }
-
         private void SaveBtn_Click(object sender, EventArgs e)
         {
             if (AnimationComboBox.SelectedIndex == -1)
@@ -130,12 +123,12 @@ namespace Animation_Manager
                 if (dayCheckBoxes[i].Checked)
                     p.Days += DayBits[i];
             }
-            p.Repeat = Number(RepeatNumeric);
+            p.Repeat = Form1.Number(RepeatNumeric);
             p.Default = DefaultCheckBox.Checked;
             p.Vertical = VerticalComboBox.SelectedIndex;
             p.Horizontal = HorizontalComboBox.SelectedIndex;
             p.ClockVisible = ClockCheckBox.Checked;
-            p.DisplayTime = dispTime ? Number(DispTimeNumeric) : 0;
+            p.DisplayTime = dispTime ? Form1.Number(DispTimeNumeric) : 0;
 
             bool lorrerio = form1.CheckProtocool();
             bool sent;

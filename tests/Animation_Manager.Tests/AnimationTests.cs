@@ -31,29 +31,6 @@ namespace Animation_Manager.Tests
             return path;
         }
 
-        //od powitania do wyboru operacji: RS232 albo TCP/IP, LORRERIO albo XML
-        static void Connect(Gui gui, Printer printer, bool tcp, bool xml, string speed = "9600")
-        {
-            ConnectionTests.ToConnectionType(gui);
-            if (tcp) gui.Check("radioButton2");
-            gui.Next();
-            if (xml) gui.Check("radioButton3");
-            gui.Next();
-            if (tcp)
-            {
-                gui.C<TextBox>("ipbox").Text = "127.0.0.1";
-                gui.C<TextBox>("tcpportbox").Text = printer.Port.ToString();
-            }
-            else
-            {
-                gui.C<ComboBox>("portcmbox").Text = printer.Tty;
-                gui.C<ComboBox>("speedbox").Text = speed;
-            }
-            gui.Reply("OK");
-            gui.Next();
-            Assert.True(gui.Shown("pan_tryboperacji"));
-        }
-
         static void Choose(Gui gui, string path)
         {
             gui.ChooseFile(path);
@@ -107,7 +84,7 @@ namespace Animation_Manager.Tests
             using (Printer printer = new Printer("hde2", "lorrerio"))
             using (Gui gui = new Gui())
             {
-                Connect(gui, printer, false, false);
+                ConnectionTests.ToOperations(gui, printer, false, false);
                 string a = Png("a.png", 480, 272), b = Png("b.png", 100, 50);
                 gui.Check("radioadd");
                 gui.Next();
@@ -129,7 +106,7 @@ namespace Animation_Manager.Tests
             using (Printer printer = new Printer("hde1", "lorrerio"))
             using (Gui gui = new Gui())
             {
-                Connect(gui, printer, true, false);
+                ConnectionTests.ToOperations(gui, printer, true, false);
                 gui.Check("radioadd");
                 gui.Next();
                 Choose(gui, Png("dluga.png", 480, 272, 60000));
@@ -149,7 +126,7 @@ namespace Animation_Manager.Tests
             using (Printer printer = new Printer("hde3", "xml"))
             using (Gui gui = new Gui())
             {
-                Connect(gui, printer, true, true);
+                ConnectionTests.ToOperations(gui, printer, true, true);
                 Program(gui, Png("a.png", 20, 20), Png("b.png", 30, 30));
                 gui.Check("radiodel");
                 gui.Next();
@@ -169,7 +146,7 @@ namespace Animation_Manager.Tests
             using (Printer printer = new Printer("hde2", "lorrerio"))
             using (Gui gui = new Gui())
             {
-                Connect(gui, printer, true, false);
+                ConnectionTests.ToOperations(gui, printer, true, false);
                 Program(gui, Png("a.png", 20, 20), Png("b.png", 30, 30));
                 gui.Check("radiodelall");
                 gui.Reply("No");
@@ -188,7 +165,7 @@ namespace Animation_Manager.Tests
             using (Printer printer = new Printer("hde1", "xml"))
             using (Gui gui = new Gui())
             {
-                Connect(gui, printer, false, true);
+                ConnectionTests.ToOperations(gui, printer, false, true);
                 Program(gui, Png("a.png", 20, 20), Png("b.png", 30, 30));
                 gui.Check("radioButton5");
                 gui.Next();
@@ -218,7 +195,7 @@ namespace Animation_Manager.Tests
                 using (Printer printer = new Printer("hde1", xml ? "xml" : "lorrerio"))
                 using (Gui gui = new Gui())
                 {
-                    Connect(gui, printer, xml, xml);
+                    ConnectionTests.ToOperations(gui, printer, xml, xml);
                     Program(gui, Png("a.png", 20, 20));
                     gui.Check("radiodel");
                     gui.Next();
@@ -248,7 +225,7 @@ namespace Animation_Manager.Tests
                 using (Printer printer = new Printer(c.model, c.xml ? "xml" : "lorrerio"))
                 using (Gui gui = new Gui())
                 {
-                    Connect(gui, printer, c.tcp, c.xml, c.speed);
+                    ConnectionTests.ToOperations(gui, printer, c.tcp, c.xml, c.speed);
                     Program(gui, file);
                     Assert.True(c.chunk == FirstChunk(printer), c.model + (c.tcp ? " TCP " : " RS232 ") + c.speed + ": " + FirstChunk(printer));
                     Assert.Equal(File.ReadAllBytes(file), Stored(printer, "c.png"));
@@ -264,7 +241,7 @@ namespace Animation_Manager.Tests
                     using (Printer printer = new Printer("hde1", xml ? "xml" : "lorrerio"))
                     using (Gui gui = new Gui())
                     {
-                        Connect(gui, printer, tcp, xml);
+                        ConnectionTests.ToOperations(gui, printer, tcp, xml);
                         string check = xml ? "checkErrXml" : "checkErrNo";
                         Assert.True((bool)gui.Call(check));
                         Assert.Empty(printer.State["printouts"]);

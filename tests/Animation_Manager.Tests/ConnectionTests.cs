@@ -16,6 +16,29 @@ namespace Animation_Manager.Tests
             Assert.True(gui.Shown("pan_typ"));
         }
 
+        //od powitania do wyboru operacji: RS232 albo TCP/IP, LORRERIO albo XML
+        internal static void ToOperations(Gui gui, Printer printer, bool tcp, bool xml, string speed = "9600")
+        {
+            ConnectionTests.ToConnectionType(gui);
+            if (tcp) gui.Check("radioButton2");
+            gui.Next();
+            if (xml) gui.Check("radioButton3");
+            gui.Next();
+            if (tcp)
+            {
+                gui.C<TextBox>("ipbox").Text = "127.0.0.1";
+                gui.C<TextBox>("tcpportbox").Text = printer.Port.ToString();
+            }
+            else
+            {
+                gui.C<ComboBox>("portcmbox").Text = printer.Tty;
+                gui.C<ComboBox>("speedbox").Text = speed;
+            }
+            gui.Reply("OK");
+            gui.Next();
+            Assert.True(gui.Shown("pan_tryboperacji"));
+        }
+
         [Fact]
         public void Rs232WithChosenPortAndSpeedConnectsAndIsRemembered()
         {

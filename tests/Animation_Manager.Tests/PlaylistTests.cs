@@ -10,29 +10,6 @@ namespace Animation_Manager.Tests
     //zadania 12, 13 i 14: listy odtwarzania HD E 2/3/ONLINE
     public class PlaylistTests
     {
-        //połączenie z HD E przez RS232 albo TCP/IP w wybranym protokole, aż do wyboru operacji
-        static void Connect(Gui gui, Printer printer, bool xml, bool tcp)
-        {
-            ConnectionTests.ToConnectionType(gui);
-            if (tcp) gui.Check("radioButton2");
-            gui.Next();
-            if (xml) gui.Check("radioButton3");
-            gui.Next();
-            if (tcp)
-            {
-                gui.C<TextBox>("ipbox").Text = "127.0.0.1";
-                gui.C<TextBox>("tcpportbox").Text = printer.Port.ToString();
-            }
-            else
-            {
-                gui.C<ComboBox>("portcmbox").Text = printer.Tty;
-                gui.C<ComboBox>("speedbox").Text = "9600";
-            }
-            gui.Reply("OK");
-            gui.Next();
-            Assert.True(gui.Shown("pan_tryboperacji"));
-        }
-
         //rozkaz wysłany łączem programu w jego protokole (przygotowanie drukarki)
         static void Send(Gui gui, string lorrerio, string xml)
         {
@@ -84,7 +61,7 @@ namespace Animation_Manager.Tests
             using (Printer printer = new Printer("hde3", "xml"))
             using (Gui gui = new Gui())
             {
-                Connect(gui, printer, true, false);
+                ConnectionTests.ToOperations(gui, printer, false, true);
                 Animation(gui, "a1.png");
                 Animation(gui, "a2.png");
                 Assert.Equal(20, ReadList(gui).Length);
@@ -145,7 +122,7 @@ namespace Animation_Manager.Tests
             using (Printer printer = new Printer("online", "lorrerio"))
             using (Gui gui = new Gui())
             {
-                Connect(gui, printer, false, true);
+                ConnectionTests.ToOperations(gui, printer, true, false);
                 Send(gui, "1;0@API4/a1.png\r25/3/4/26/11/30/8/5/0/21/45/0/2/1/0/4/4/0/5/", null);
                 Send(gui, "0;0@API19/a2.png\r25/3/4/26/11/30/8/5/0/21/45/0/2/1/0/4/4/0/5/", null);
                 Assert.True(gui.Until(() => ((object[])printer.State["playlists"]).Count(p => p != null) == 2, 5));
@@ -163,7 +140,7 @@ namespace Animation_Manager.Tests
             using (Printer printer = new Printer("hde2", "xml"))
             using (Gui gui = new Gui())
             {
-                Connect(gui, printer, true, true);
+                ConnectionTests.ToOperations(gui, printer, true, true);
                 Assert.True(gui.C<RadioButton>("radioActivePlayList").Visible);
                 gui.Check("radioActivePlayList");
                 gui.Next();
@@ -177,7 +154,7 @@ namespace Animation_Manager.Tests
             using (Printer printer = new Printer("hde1", "lorrerio"))
             using (Gui gui = new Gui())
             {
-                Connect(gui, printer, false, false);
+                ConnectionTests.ToOperations(gui, printer, false, false);
                 Assert.False(gui.C<RadioButton>("radioPlaylist").Visible || gui.C<RadioButton>("radioRemovePlaylist").Visible
                     || gui.C<RadioButton>("radioActivePlayList").Visible);
             }
@@ -191,7 +168,7 @@ namespace Animation_Manager.Tests
             using (Printer printer = new Printer("hde3", "lorrerio"))
             using (Gui gui = new Gui())
             {
-                Connect(gui, printer, false, false);
+                ConnectionTests.ToOperations(gui, printer, false, false);
                 ListBox list = gui.C<ListBox>("PlaylistGraphicListBox");
                 string filled = "4|True|a1.png|2025-03-04 08:05|2026-11-30 21:45|170|3|True|2|0|True|15";
                 Position written = new Position { Id = 11, Name = "a2.png", From = new DateTime(2099, 12, 31, 23, 59, 0),
