@@ -3,7 +3,7 @@
 # Manager: drukarki jako urządzenia nie da się tu mieć. Jedna drukarka na pseudoterminalu
 # (/dev/ttyS<N> -> /dev/pts/M) i TCP 127.0.0.1; mówi protokołem z konfiguracji 5
 # (0/1 LORRERIO, 2 XML), prowadzi prawdziwy stan i odpowiada dokładnie tak, jak oczekują
-# czytniki programu (zob. /work/shared/PRINTER.md). Tylko biblioteka standardowa.
+# czytniki programu. Tylko biblioteka standardowa.
 import argparse, atexit, base64, errno, json, os, re, signal, socket, socketserver, sys
 import termios, threading, time, tty, zlib
 from datetime import datetime
@@ -409,9 +409,6 @@ class Printer:
     # ---- XML
     def xml(self, data):
         t = data.decode('cp1250', 'replace').strip()
-        note = ''
-        if t.startswith('<packet>'):  # SendNonfiscalError opakowuje swój pakiet w drugi <packet>
-            t, note = t[8:].strip(), ' [pakiet zagnieżdżony w <packet>]'
         m = re.match(r'<(\w+)((?:\s+\w+\s*=\s*"[^"]*")*)\s*(/?)>', t)
         if not m:
             raise Refused(1022, repr(t[:40]))
@@ -422,7 +419,7 @@ class Printer:
         if fn is None:
             raise Refused(1022, '<%s action="%s">' % (tag, a.get('action', '')))
         reply, msg, query = fn(a, body)
-        return (xml_reply(reply) if reply is not None else None), msg + note, query
+        return (xml_reply(reply) if reply is not None else None), msg, query
 
     def x_enq_(self, a, body):
         return '<enq lastcommanderror="%s" />' % ('yes' if self.error else 'no'), \

@@ -623,12 +623,12 @@ namespace Animation_Manager
             else
             {
                 if (!isGraphic)
-                    textError = "<packet><nonfiscalprintout><line type=\"line\" bold=\"no\" inwers=\"no\" center=\"yes\" fontid=\"0\" fontattr=\"\">Błąd programowania animacji</line>";
+                    textError = "<nonfiscalprintout><line type=\"line\" bold=\"no\" inwers=\"no\" center=\"yes\" fontid=\"0\" fontattr=\"\">Błąd programowania animacji</line>";
                 else
-                    textError = "<packet><nonfiscalprintout><line type=\"line\" bold=\"no\" inwers=\"no\" center=\"yes\" fontid=\"0\" fontattr=\"\">Błąd programowania grafiki</line>";
+                    textError = "<nonfiscalprintout><line type=\"line\" bold=\"no\" inwers=\"no\" center=\"yes\" fontid=\"0\" fontattr=\"\">Błąd programowania grafiki</line>";
                 if (error != -1)
                     textError += "<line type=\"line\" bold=\"no\" inwers=\"no\" center=\"yes\" fontid=\"0\" fontattr=\"\">" + eN.errname(error) + "</line>";
-                textError += "</nonfiscalprintout></packet>";
+                textError += "</nonfiscalprintout>";
                 SendPacket(XP.createpacket(textError));
             }
         }

@@ -619,7 +619,7 @@ namespace Animation_Manager
                     DialogResult dialogResult = MessageBox.Show("Czy napewno chcesz usunąć wszystkie animacje?", "Czy napewno chcesz usunąć wszystkie animacje?", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                     if (dialogResult == DialogResult.Yes)
                     {
-                        comboBox1.Items.Clear();
+                        comboBox2.Items.Clear();
                         if (novi)
                         {
                             SendPacket(NP.CreatePacket(99 + ";0@A0/0/" + "\r" + "\r"));//wysałnie pakietu do usuwania wszystkich animacji w trybie LORRERIO
@@ -753,7 +753,7 @@ namespace Animation_Manager
 
             else if (pan_activedelete.Visible == true)
             {
-                if (comboBox2.Text != "")
+                if (comboBox2.Text != "" && (comboBox2.SelectedIndex != -1 || comboBox2.DropDownStyle == ComboBoxStyle.DropDown)) //Mono: lista bez wybranej pozycji zwraca tekst dawnej pozycji
                 {
 
                     if (active)

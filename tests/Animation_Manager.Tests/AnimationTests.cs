@@ -137,13 +137,15 @@ namespace Animation_Manager.Tests
                 gui.Next();
                 Assert.Equal(new[] { "a.png" }, Names(printer));
                 Assert.DoesNotContain("b.png", names.Items.Cast<object>());
+                gui.Next(); //puste pole: nic nie idzie do drukarki
+                Assert.Equal(new[] { "a.png" }, Names(printer));
             }
         }
 
         [Fact]
         public void Job7_DeleteAllAfterConfirmation()
         {
-            using (Printer printer = new Printer("hde2", "lorrerio"))
+            using (Printer printer = new Printer("hde1", "lorrerio"))
             using (Gui gui = new Gui())
             {
                 ConnectionTests.ToOperations(gui, printer, true, false);
@@ -155,6 +157,7 @@ namespace Animation_Manager.Tests
                 gui.Reply("Yes", "OK");
                 gui.Next();
                 Assert.Empty(Names(printer));
+                Assert.Empty(gui.C<ComboBox>("comboBox2").Items); //HD E 1: lista nazw programu
             }
         }
 
