@@ -205,6 +205,7 @@ namespace Animation_Manager.Tests
                     gui.C<ComboBox>("comboBox2").Text = "brak.png";
                     gui.Reply("OK", "OK");
                     gui.Next();
+                    Assert.True(PrintoutDone(gui, printer));
                     Assert.Equal(new object[] { new object[] { "Błąd programowania animacji", "Nieprawidłowy nazwa" } }, printer.State["printouts"]);
                     Assert.Contains(gui.Messages, m => m == "Drukarka zgłosiła błąd.: Nie udało się usunąć animacji.");
                     Assert.Equal(new[] { "a.png" }, Names(printer));
@@ -235,6 +236,12 @@ namespace Animation_Manager.Tests
                 }
         }
 
+        //wydruk LORRERIO idzie czterema pakietami: czekamy aż drukarka go zamknie
+        static bool PrintoutDone(Gui gui, Printer printer)
+        {
+            return gui.Until(() => { dynamic s = printer.State; return s["printouts"].Length == 1 && !s["printout_open"]; }, 3);
+        }
+
         //numer błędu odczytany z drukarki (#n albo <error action="get">) po obu łączach; 0: brak wydruku
         [Fact]
         public void ErrorNumberIsReadAndPrintedOverBothLinksInBothProtocols()
@@ -252,7 +259,7 @@ namespace Animation_Manager.Tests
                         Assert.True(gui.Until(() => printer.State["last_error"] == 1022, 3));
                         Assert.False((bool)gui.Call(check));
                         Assert.Equal(1022, gui.Field<int>("ernumber"));
-                        Assert.True(gui.Until(() => printer.State["printouts"].Length == 1, 3));
+                        Assert.True(PrintoutDone(gui, printer));
                         Assert.Equal(new object[] { "Błąd programowania animacji", "Nierozpoznany rozkaz" }, printer.State["printouts"][0]);
                     }
         }
