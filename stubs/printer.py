@@ -693,10 +693,14 @@ def main():
     ap.add_argument('--tcp-port', type=int, default=6001, help='0: bez TCP')
     ap.add_argument('--tty', default='/dev/ttyS20', help='dowiązanie do pseudoterminala; none: bez RS232')
     ap.add_argument('--state', help='plik JSON ze stanem drukarki, pisany po każdym rozkazie')
+    ap.add_argument('--version', help='numer wersji oprogramowania zamiast tego z modelu, np. 2.01.05')
     args = ap.parse_args()
     for s in (signal.SIGTERM, signal.SIGINT, signal.SIGHUP):
         signal.signal(s, lambda *_: sys.exit(0))
     printer = Printer(args.model, args.protocol, args.state)
+    if args.version:
+        printer.ver_l = printer.ver_l.split('/')[0] + '/' + args.version
+        printer.ver_x = printer.ver_x.rsplit(' ', 1)[0] + ' ' + args.version
     where = []
     if args.tcp_port:
         serve_tcp(printer, args.tcp_port)

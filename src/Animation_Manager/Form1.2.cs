@@ -102,7 +102,7 @@ namespace Animation_Manager
                 serialPort1.Write(wysinfo, 0, wysinfo.Length);
                 //wczytanie nazwy urzadzenia
                 nazwa = serialPort1.ReadTo(Convert.ToString((char)0x1B) + '\\');
-                nazwa = nazwa.Substring(5, nazwa.IndexOf("/"));
+                nazwa = nazwa.Substring(5);
             }
             else
             {
@@ -113,7 +113,7 @@ namespace Animation_Manager
                 serialPort1.ReadTimeout = 500;
                 //wczytanie nazwy i wersji urzadzenia
                 nazwa = serialPort1.ReadTo("</packet>");
-                nazwa = nazwa.Substring(60, nazwa.IndexOf("\""));
+                nazwa = nazwa.Substring(60);
                 nazwa = nazwa.Substring(0, nazwa.IndexOf("\""));
             }
         }
@@ -283,10 +283,11 @@ namespace Animation_Manager
         //połączenie tcp z drukarką w protokole LORRERIO
         private bool tcpconnnovi(string ip, string port)
         {
+            if (client != null) client.Close();
             client = new TcpClient();
             try
             {
-                client.BeginConnect(ip, Convert.ToInt32(port), null, null);
+                client.BeginConnect(ip, Convert.ToInt32(port), null, null).AsyncWaitHandle.WaitOne(5000);
                 Thread.Sleep(100);
                 stream = client.GetStream();
                 stream.ReadTimeout = 500;
@@ -310,16 +311,16 @@ namespace Animation_Manager
         {
             try
             {
+                if (client != null) client.Close();
                 client = new TcpClient();
-                client.BeginConnect(ipbox.Text, Convert.ToInt32(tcpportbox.Text), null, null);
+                client.BeginConnect(ipbox.Text, Convert.ToInt32(tcpportbox.Text), null, null).AsyncWaitHandle.WaitOne(5000);
                 Thread.Sleep(100);
                 stream = client.GetStream();
                 stream.ReadTimeout = 1500;
                 byte[] enq = Encoding.GetEncoding(1250).GetBytes("<packet><enq/></packet>");
                 stream.Write(enq, 0, enq.Length);
                 stream.ReadTimeout = 1500;
-                byte[] receivedbytes = new byte[1024];
-                int receivedlen = stream.Read(receivedbytes, 0, receivedbytes.Length);
+                int receivedlen = readPacket(stream, "</packet>", 1500).Length;
                 if (receivedlen > 0)
                 {
                     rs = false;
@@ -343,8 +344,9 @@ namespace Animation_Manager
             {
                 try
                 {
+                    if (client != null) client.Close();
                     client = new TcpClient();
-                    client.BeginConnect(ipbox.Text, Convert.ToInt32(tcpportbox.Text), null, null);
+                    client.BeginConnect(ipbox.Text, Convert.ToInt32(tcpportbox.Text), null, null).AsyncWaitHandle.WaitOne(5000);
                     Thread.Sleep(100);
                     stream = client.GetStream();
                     stream.ReadTimeout = 5000;
@@ -367,8 +369,9 @@ namespace Animation_Manager
             {
                 try
                 {
+                    if (client != null) client.Close();
                     client = new TcpClient();
-                    client.BeginConnect(ipbox.Text, Convert.ToInt32(tcpportbox.Text), null, null);
+                    client.BeginConnect(ipbox.Text, Convert.ToInt32(tcpportbox.Text), null, null).AsyncWaitHandle.WaitOne(5000);
                     Thread.Sleep(100);
                     stream = client.GetStream();
                     stream.ReadTimeout = 2000;
@@ -376,15 +379,16 @@ namespace Animation_Manager
                     byte[] enq = Encoding.GetEncoding(1250).GetBytes("<packet><enq/></packet>");
                     stream.Write(enq, 0, enq.Length);
                     stream.ReadTimeout = 2000;
-                    byte[] receivedbytes = new byte[1024];
-                    int receivedlen = stream.Read(receivedbytes, 0, receivedbytes.Length);
+                    int receivedlen = readPacket(stream, "</packet>", 2000).Length;
                     if (receivedlen > 0)
                     {
                         MessageBox.Show("Test połączenia: OK.", "Połączenie udane", MessageBoxButtons.OK, MessageBoxIcon.Information);
                         rs = false;
                         stream.Flush();
+                        return true;
                     }
-                    return true;
+                    MessageBox.Show("Połączenie nieudane. Sprawdź konfigurację urządzenia.", "Połączenie nieudane", MessageBoxButtons.OK, MessageBoxIcon.Error);
+                    return false;
                 }
                 catch (Exception)
                 {
@@ -680,6 +684,7 @@ namespace Animation_Manager
                         Image animaImage = Image.FromFile(file);
                         int imageWorth = animaImage.Width;
                         int imageHeightTh = animaImage.Height;
+                        animaImage.Dispose();
                         if (imageWorth <= 480 && imageHeightTh <= 272)
                             listBox1.Items.Add(file);
                         else
@@ -901,14 +906,14 @@ namespace Animation_Manager
                                     iterator = fileInBase64.Length + 1;
                                     if (!cancelbtnclick)
                                     {
-                                        this.Invoke(new Action(() => { comboBox2.Items.Remove(this.shortname); checkErrName error=new checkErrName();
+                                        this.Invoke(new Action(() => { comboBox2.Items.Remove(shortname); checkErrName error=new checkErrName();
                                          MessageBox.Show("Wysyłanie animacji zostało przerwane.\n"+error.errname(ernumber), "Błąd!", MessageBoxButtons.OK, MessageBoxIcon.Error); button5.Visible = true; cancelbtn.Visible = false;cancelbtnclick = true; }));
 
                                     }
                                     else
                                     {
                                        
-                                        this.Invoke(new Action(() => { comboBox2.Items.Remove(this.shortname);System.Windows.Forms.Application.DoEvents();  pankoniec.Visible = true; pan_dodanima.Visible = false; cancelbtn.Visible = false;  button5.Visible = true; fileInBase64 = ""; System.GC.Collect(); }));
+                                        this.Invoke(new Action(() => { comboBox2.Items.Remove(shortname);System.Windows.Forms.Application.DoEvents();  pankoniec.Visible = true; pan_dodanima.Visible = false; cancelbtn.Visible = false;  button5.Visible = true; fileInBase64 = ""; System.GC.Collect(); }));
 
                                     }
                                 }
@@ -999,9 +1004,7 @@ namespace Animation_Manager
                     Thread.Sleep(250);
                     try
                     {
-                        byte[] receivedbytes = new byte[1024];
-                        int receivedstringlen = stream.Read(receivedbytes, 0, receivedbytes.Length);
-                        string receivedstring = Encoding.GetEncoding(1250).GetString(receivedbytes);
+                        string receivedstring = readPacket(stream, "</packet>", 5000);
                         receivedstring = receivedstring.Substring(receivedstring.IndexOf("value=") + 7);
                         receivedstring = receivedstring.Substring(0, receivedstring.IndexOf("\" />"));
                         if (receivedstring == "0")

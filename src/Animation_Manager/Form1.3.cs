@@ -70,9 +70,7 @@ namespace Animation_Manager
                     Thread.Sleep(100);
                     try
                     {
-                        Byte[] data1 = new Byte[100];
-                        Int32 bytes1 = stream.Read(data1, 0, data1.Length);
-                        string answer = Encoding.GetEncoding(1250).GetString(data1);
+                        string answer = readPacket(stream, "\x001B\\", 3000);
                         answer = answer.Substring(answer.IndexOf("#E") + 2);
                         answer = answer.Substring(0, answer.IndexOf("\\") - 1);
                         if (answer == "0")
@@ -170,6 +168,7 @@ namespace Animation_Manager
                                 g.DrawLine(Pens.White, new Point(logoImage.Width + i, 0), new Point(logoImage.Width + i, logoImage.Height));
                             }
                         }
+                        logoImage.Dispose();
                         logoImage = b;
                     }
                     int printerweidth;
@@ -209,6 +208,7 @@ namespace Animation_Manager
                             newHeight = printerheigh;
                         }
                         Image newBitmap = logoImage.GetThumbnailImage(newWidth, newHeight, null, IntPtr.Zero);
+                        logoImage.Dispose();
                         logoImage = (Bitmap)newBitmap;
                         logoImageRealWidth = logoImage.Width;
                         if (logoImage.Width % itemsPerLine != 0)
@@ -223,15 +223,18 @@ namespace Animation_Manager
                                     g.DrawLine(Pens.White, new Point(logoImage.Width + i, 0), new Point(logoImage.Width + i, logoImage.Height));
                                 }
                             }
+                            logoImage.Dispose();
                             logoImage = b;
                         }
                         Bitmap bmp1bpp = BitmapTo1Bpp((Bitmap)logoImage);
+                        logoImage.Dispose();
                         logoImage = bmp1bpp;
                         this.pictureBox2.Image = logoImage;
                     }
                     else
                     {
                         Bitmap bmp1bpp = BitmapTo1Bpp((Bitmap)logoImage);
+                        logoImage.Dispose();
                         logoImage = bmp1bpp;
                         this.pictureBox2.Image = logoImage;
                     }
@@ -352,6 +355,7 @@ namespace Animation_Manager
                 string isthisname = logoImageRealWidth.ToString("X2");
                 string heigh = tempbitmap.Height.ToString("X2");
                 Byte[] imageBytes = imageToByteArray(tempbitmap);
+                tempbitmap.Dispose();
                 file = ToHex(imageBytes);
                 while (isthisname.Length != 4)
                 {
@@ -670,9 +674,11 @@ namespace Animation_Manager
                             newHeight = heigh;
                         }
                         Image newBitmap = Bonologo.GetThumbnailImage(newWidth, newHeight, null, IntPtr.Zero);
+                        Bonologo.Dispose();
                         Bonologo = (Bitmap)newBitmap;
                     }
                     Bitmap bmp1bpp = BitmapTo1Bpp((Bitmap)Bonologo);
+                    Bonologo.Dispose();
                     Bonologo = bmp1bpp;
                     this.pictureBox4.Image = Bonologo;
                     BonoAnimaWidth = Bonologo.Width;

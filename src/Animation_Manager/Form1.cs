@@ -1,5 +1,6 @@
 using System;
 using System.Collections.Generic;
+using System.Globalization;
 using System.Linq;
 using System.Windows.Forms;
 using System.Threading;
@@ -18,7 +19,7 @@ namespace Animation_Manager
                 button3.Enabled = true;
             }
             else if (pan_urzadzenie.Visible == true)
-            {if (radioHDE.Checked == true || radioDeon.Checked==true)
+            {if (radioHDE.Checked == true)
                     {
                         pan_urzadzenie.Visible = false;
                         pan_typ.Visible = true;
@@ -337,7 +338,7 @@ namespace Animation_Manager
                                         else
                                         {
                                             radioPlaylist.Visible = true;
-                                            radioRemovePlaylist.Visible = false;
+                                            radioRemovePlaylist.Visible = true;
                                             radioActivePlayList.Visible = true;
                                         }
 
@@ -916,9 +917,9 @@ namespace Animation_Manager
                         pandodgraphic.Visible = true;
                         isGraphic = true;
                         pan_operacje.Visible = false;
-                        label100.Visible = false;
-                        numericUpDown3.Visible = false;
-                        comdelgrap.Visible = true;
+                        label99.Visible = false;
+                        numericUpDown2.Visible = false;
+                        comboBox3.Visible = true;
                         comboBox3.Items.Clear();
                         comboBox3.Items.Add("Nagłówek graficzny");
                         for (int i = 1; i < 11; i++)
@@ -1029,10 +1030,10 @@ namespace Animation_Manager
                     if (textnumberclip.TextLength != 0 && textreplays.TextLength != 0)
                     {
                         string nag1, mies1, dzien1, nag2, mies2, dzien2;
-                        string DateStart = dateTimePicker1.Value.ToShortDateString();
-                        string TimeStart = dateTimePicker1.Value.ToShortTimeString();
-                        string DateEnd = dateTimePicker2.Value.ToShortDateString();
-                        string TimeEnd = dateTimePicker2.Value.ToShortTimeString();
+                        string DateStart = dateTimePicker1.Value.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
+                        string TimeStart = dateTimePicker1.Value.ToString("HH:mm", CultureInfo.InvariantCulture);
+                        string DateEnd = dateTimePicker2.Value.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
+                        string TimeEnd = dateTimePicker2.Value.ToString("HH:mm", CultureInfo.InvariantCulture);
 
 
                         string[] kwa1 = DateStart.Split('-');
@@ -1118,10 +1119,10 @@ namespace Animation_Manager
 
 
                     //daty before EQ
-                    string DateBEQ = dateTimePicker4.Value.ToShortDateString();
-                    string TimeBEQ = dateTimePicker4.Value.ToShortTimeString();
-                    string DateAEQ = dateTimePicker3.Value.ToShortDateString();
-                    string TimeAEQ = dateTimePicker3.Value.ToShortTimeString();
+                    string DateBEQ = dateTimePicker4.Value.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
+                    string TimeBEQ = dateTimePicker4.Value.ToString("HH:mm", CultureInfo.InvariantCulture);
+                    string DateAEQ = dateTimePicker3.Value.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
+                    string TimeAEQ = dateTimePicker3.Value.ToString("HH:mm", CultureInfo.InvariantCulture);
                     string[] kwa2 = DateBEQ.Split('-');
                     edate = kwa2[0];
                     edate = edate.Substring(2);
@@ -1158,7 +1159,7 @@ namespace Animation_Manager
                     pan_progr_reklam.Visible = true;
                     pominBtn.Visible = false;
                 }
-                catch { }
+                catch { MessageBox.Show("Nie wprowadzono wszystkich wymaganych danych!", "Nie wprowadzono wszystkich wymaganych danych", MessageBoxButtons.OK, MessageBoxIcon.Hand); }
             }
 
 
@@ -1223,7 +1224,7 @@ namespace Animation_Manager
 
                 }
                 catch
-                { }
+                { MessageBox.Show("Nie wprowadzono wszystkich wymaganych danych!", "Nie wprowadzono wszystkich wymaganych danych", MessageBoxButtons.OK, MessageBoxIcon.Hand); }
             }
 
             else if (pankoniec.Visible == true)

@@ -30,9 +30,7 @@ namespace Animation_Manager
                     else
                     {
                         System.Threading.Thread.Sleep(100);
-                        byte[] rec = new byte[1024];
-                        int recnum = stream.Read(rec, 0, rec.Length);
-                        szWybPort=Encoding.GetEncoding(1250).GetString(rec);
+                        szWybPort = readPacket(stream, "\x1B\\", 2000);
                     }
                     var szp = szWybPort.Split('\r');
                     switch (PrinterComNumber)
@@ -74,9 +72,7 @@ namespace Animation_Manager
                 else
                 {
                     System.Threading.Thread.Sleep(200);
-                    byte[] rec = new byte[1024];
-                    int recnum = stream.Read(rec, 0, rec.Length);
-                    szWybPort = Encoding.GetEncoding(1250).GetString(rec);
+                    szWybPort = readPacket(stream, "</packet>", 2000);
                 }
                 szWybPort = szWybPort.Substring(46);
                 szWyb1 = szWybPort.Substring(13);

@@ -242,16 +242,18 @@ namespace Animation_Manager.Tests
             return gui.Until(() => { dynamic s = printer.State; return s["printouts"].Length == 1 && !s["printout_open"]; }, 3);
         }
 
-        //numer błędu odczytany z drukarki (#n albo <error action="get">) po obu łączach; 0: brak wydruku
+        //numer błędu odczytany z drukarki (#n albo <error action="get">) po obu łączach, także gdy odpowiedź
+        //po TCP/IP przychodzi w częściach; 0: brak wydruku
         [Fact]
         public void ErrorNumberIsReadAndPrintedOverBothLinksInBothProtocols()
         {
             foreach (bool xml in new[] { false, true })
-                foreach (bool tcp in new[] { false, true })
+                foreach (string link in new[] { "rs232", "tcp", "wolne tcp" })
                     using (Printer printer = new Printer("hde1", xml ? "xml" : "lorrerio"))
+                    using (SlowLink slow = new SlowLink(printer.Port, false))
                     using (Gui gui = new Gui())
                     {
-                        ConnectionTests.ToOperations(gui, printer, tcp, xml);
+                        ConnectionTests.ToOperations(gui, printer, link != "rs232", xml, port: link == "wolne tcp" ? slow.Port : 0);
                         string check = xml ? "checkErrXml" : "checkErrNo";
                         Assert.True((bool)gui.Call(check));
                         Assert.Empty(printer.State["printouts"]);

@@ -16,8 +16,8 @@ namespace Animation_Manager.Tests
             Assert.True(gui.Shown("pan_typ"));
         }
 
-        //od powitania do wyboru operacji: RS232 albo TCP/IP, LORRERIO albo XML
-        internal static void ToOperations(Gui gui, Printer printer, bool tcp, bool xml, string speed = "9600")
+        //od powitania do wyboru operacji: RS232 albo TCP/IP (port: inny niż drukarki, np. SlowLink), LORRERIO albo XML
+        internal static void ToOperations(Gui gui, Printer printer, bool tcp, bool xml, string speed = "9600", int port = 0)
         {
             ConnectionTests.ToConnectionType(gui);
             if (tcp) gui.Check("radioButton2");
@@ -27,7 +27,7 @@ namespace Animation_Manager.Tests
             if (tcp)
             {
                 gui.C<TextBox>("ipbox").Text = "127.0.0.1";
-                gui.C<TextBox>("tcpportbox").Text = printer.Port.ToString();
+                gui.C<TextBox>("tcpportbox").Text = (port == 0 ? printer.Port : port).ToString();
             }
             else
             {
@@ -81,7 +81,7 @@ namespace Animation_Manager.Tests
         [Fact]
         public void AutodetectFindsThePrinterSwitchesToXmlAndRestoresOnClose()
         {
-            using (Printer printer = new Printer("hde2", "lorrerio"))
+            using (Printer printer = new Printer("hde2", "lorrerio", "--version 2.01.05"))
             using (Gui gui = new Gui())
             {
                 ToConnectionType(gui);
@@ -89,7 +89,7 @@ namespace Animation_Manager.Tests
                 gui.Next();
                 Assert.True(gui.Shown("pan_comautodetekcja"));
                 ComboBox found = gui.C<ComboBox>("comboBox1");
-                found.SelectedItem = found.Items.Cast<object>().Single(i => i.ToString().StartsWith("LORRERIO/ HD E/2.01 /" + printer.Tty + " /"));
+                found.SelectedItem = found.Items.Cast<object>().Single(i => i.ToString().StartsWith("LORRERIO/ HD E/2.01.05 /" + printer.Tty + " /"));
                 gui.Reply("OK");
                 gui.Next();
                 Assert.True(gui.Shown("pan_tryboperacji"));
@@ -98,6 +98,34 @@ namespace Animation_Manager.Tests
                 Gui.Pump(500);
                 Assert.Equal("lorrerio", printer.State["protocol"]);
             }
+        }
+
+        //nazwa i cała wersja z odpowiedzi <info action="version">
+        [Fact]
+        public void AutodetectListsAnXmlPrinterWithItsWholeVersion()
+        {
+            using (Printer printer = new Printer("hde2", "xml", "--version 2.01.05"))
+            using (Gui gui = new Gui())
+            {
+                ToConnectionType(gui);
+                gui.C<CheckBox>("checkBox1").Checked = true;
+                gui.Next();
+                Assert.Contains(gui.C<ComboBox>("comboBox1").Items.Cast<object>(), i => i.ToString().StartsWith("XML/ HD E 2.01.05 /" + printer.Tty + " /"));
+            }
+        }
+
+        //połączenie nawiązywane dłużej niż 100 ms, odpowiedzi w częściach: program czeka na całość
+        [Fact]
+        public void TcpWorksWhenConnectingAndRepliesAreSlow()
+        {
+            foreach (bool xml in new[] { false, true })
+                using (Printer printer = new Printer("hde2", xml ? "xml" : "lorrerio"))
+                using (SlowLink link = new SlowLink(printer.Port, true))
+                using (Gui gui = new Gui())
+                {
+                    ToOperations(gui, printer, true, xml, port: link.Port);
+                    Assert.True((bool)gui.Call("GetRS232ActivePort", 1, "PC"));
+                }
         }
 
         [Fact]

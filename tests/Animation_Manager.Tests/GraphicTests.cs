@@ -1,9 +1,11 @@
 using System;
 using System.Drawing;
+using System.Globalization;
 using System.Drawing.Imaging;
 using System.IO;
 using System.Reflection;
 using System.Text;
+using System.Threading;
 using System.Windows.Forms;
 using Xunit;
 
@@ -73,6 +75,7 @@ namespace Animation_Manager.Tests
             gui.Next();
             gui.Check(device);
             gui.Next();
+            Assert.True(gui.Shown(device == "radioHDE" ? "pan_typ" : "pan_comreczna")); //Bono E, Delio i Deon: od razu RS232
             if (tcpXml) gui.Check("radioButton2");
             if (gui.Shown("pan_typ")) gui.Next();
             if (tcpXml) gui.Check("radioButton3");
@@ -195,6 +198,9 @@ namespace Animation_Manager.Tests
             using (Printer printer = new Printer("bonoe", "lorrerio"))
             using (Gui gui = new Gui())
             {
+                CultureInfo dotted = new CultureInfo("pl-PL");
+                dotted.DateTimeFormat.ShortDatePattern = "dd.MM.yyyy"; //zwykły polski zapis daty
+                Thread.CurrentThread.CurrentCulture = dotted;
                 Connect(gui, printer, "radioBonoE");
                 gui.Check("radiododajreklame");
                 gui.Next();

@@ -16,12 +16,12 @@ namespace Animation_Manager.Tests
         readonly string stateFile = Path.GetTempFileName();
         readonly Process process;
 
-        public Printer(string model, string protocol)
+        public Printer(string model, string protocol, string options = "")
         {
             string root = AppDomain.CurrentDomain.BaseDirectory;
             while (!File.Exists(Path.Combine(root, "stubs", "printer.py"))) root = Path.GetDirectoryName(root);
             ProcessStartInfo info = new ProcessStartInfo("python3", "-u " + Path.Combine(root, "stubs", "printer.py")
-                + " --model " + model + " --protocol " + protocol + " --tcp-port " + Port + " --tty " + Tty + " --state " + stateFile);
+                + " --model " + model + " --protocol " + protocol + " --tcp-port " + Port + " --tty " + Tty + " --state " + stateFile + " " + options);
             info.UseShellExecute = false;
             info.RedirectStandardOutput = true;
             process = Process.Start(info);

@@ -189,9 +189,7 @@ namespace Animation_Manager
             else
             {
                 Thread.Sleep(100);
-                byte[] data = new byte[1024];
-                int bytes = stream.Read(data, 0, data.Length);
-                chr = Encoding.GetEncoding(1250).GetString(data);
+                chr = readPacket(stream, "\x1B" + @"\", 2000);
             }
             string[] znaki;
             znaki = chr.Split('\r');
@@ -239,9 +237,7 @@ namespace Animation_Manager
             else
             {
                 Thread.Sleep(100);
-                byte[] data = new byte[1024];
-                int bytes = stream.Read(data, 0, data.Length);
-                chr = Encoding.GetEncoding(1250).GetString(data);
+                chr = readPacket(stream, "\x1B" + @"\", 2000);
             }
             string[] znaki;
             znaki = chr.Split('\r');
@@ -820,9 +816,7 @@ namespace Animation_Manager
                     }
                     else{
                         Thread.Sleep(100);
-                        byte[] data = new byte[100];
-                        int bytes = stream.Read(data, 0, data.Length);
-                        chr = Encoding.GetEncoding(1250).GetString(data);
+                        chr = readPacket(stream, "\x1B" + @"\", 2000);
                     }
 
                     string[] znaki;
@@ -880,9 +874,7 @@ namespace Animation_Manager
                 else
                 {
                     Thread.Sleep(100);
-                    byte[] data = new byte[1000];
-                    int bytes = stream.Read(data, 0, data.Length);
-                    chr = Encoding.GetEncoding(1250).GetString(data);
+                    chr = readPacket(stream, "</packet>", 2000);
                 }
                 chr = chr.Substring(chr.IndexOf("</set>") - 1, 1);
                 if (chr.CompareTo("0") == 0)
