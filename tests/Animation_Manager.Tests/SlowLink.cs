@@ -1,6 +1,5 @@
 using System;
 using System.IO;
-using System.Linq;
 using System.Net;
 using System.Net.Sockets;
 using System.Threading;
@@ -16,6 +15,9 @@ namespace Animation_Manager.Tests
         readonly int printerPort;
         readonly bool slowConnect;
         readonly TcpListener listener = new TcpListener(IPAddress.Loopback, 0);
+        readonly FileStream proc = new FileStream("/proc/net/tcp", FileMode.Open, FileAccess.Read, FileShare.ReadWrite, 1);
+        readonly byte[] table = new byte[1 << 20];
+        readonly byte[] pattern;
         volatile bool stop;
 
         public SlowLink(int printerPort, bool slowConnect)
@@ -24,6 +26,7 @@ namespace Animation_Manager.Tests
             this.slowConnect = slowConnect;
             listener.Start(0);
             Port = ((IPEndPoint)listener.LocalEndpoint).Port;
+            pattern = System.Text.Encoding.ASCII.GetBytes(":" + Port.ToString("X4") + " 02 ");
             new Thread(Run) { IsBackground = true }.Start();
         }
 
@@ -49,12 +52,20 @@ namespace Animation_Manager.Tests
             catch (Exception) { }
         }
 
-        //gniazdo w stanie SYN_SENT (02) łączące się z portem łącza
+        //gniazdo w stanie SYN_SENT (02) łączące się z portem łącza: ":PORT 02 " w /proc/net/tcp; bez przydziałów
+        //pamięci, bo każde odśmiecanie w Mono przerywa recv programu i odlicza jego ReadTimeout od nowa
         bool Connecting()
         {
-            string port = ":" + Port.ToString("X4");
-            return File.ReadAllLines("/proc/net/tcp").Skip(1).Select(l => l.Split(new[] { ' ' }, StringSplitOptions.RemoveEmptyEntries))
-                .Any(f => f[2].EndsWith(port) && f[3] == "02");
+            proc.Seek(0, SeekOrigin.Begin);
+            int n = 0, r;
+            while (n < table.Length && (r = proc.Read(table, n, table.Length - n)) > 0) n += r;
+            for (int i = 0; i + pattern.Length <= n; i++)
+            {
+                int k = 0;
+                while (k < pattern.Length && table[i + k] == pattern[k]) k++;
+                if (k == pattern.Length) return true;
+            }
+            return false;
         }
 
         static void Pipe(TcpClient from, TcpClient to, bool split)
@@ -85,6 +96,7 @@ namespace Animation_Manager.Tests
         {
             stop = true;
             listener.Stop();
+            proc.Dispose();
         }
     }
 }
