@@ -250,10 +250,10 @@ namespace Animation_Manager.Tests
             foreach (bool xml in new[] { false, true })
                 foreach (string link in new[] { "rs232", "tcp", "wolne tcp" })
                     using (Printer printer = new Printer("hde1", xml ? "xml" : "lorrerio"))
-                    using (SlowLink slow = new SlowLink(printer.Port, false))
+                    using (SlowLink slow = link == "wolne tcp" ? new SlowLink(printer.Port, false) : null)
                     using (Gui gui = new Gui())
                     {
-                        ConnectionTests.ToOperations(gui, printer, link != "rs232", xml, port: link == "wolne tcp" ? slow.Port : 0);
+                        ConnectionTests.ToOperations(gui, printer, link != "rs232", xml, port: slow != null ? slow.Port : 0);
                         string check = xml ? "checkErrXml" : "checkErrNo";
                         Assert.True((bool)gui.Call(check));
                         Assert.Empty(printer.State["printouts"]);
