@@ -1,9 +1,9 @@
 namespace Animation_Manager
 {
     using System;
-    using System.Collections. Generic; 
+    using System.Collections.Generic;
     using System.Data;
-    using System.IO. Ports;
+    using System.IO.Ports;
     using System.Text;
 
     using System.Threading;
@@ -138,11 +138,11 @@ namespace Animation_Manager
         private void button10_Click_1(object sender, EventArgs e)
         {
             checkErrName CE = new checkErrName();
-            string CRLF = "\r";
+            string endline = "\r";
             SendPacket(NP.CreatePacket("0;200;0$w"));
-            if (!isGraphic) SendPacket(NP.CreatePacket("200;1;0;0;0;1;0$wBłąd programowania animacji" + CRLF));
-            else SendPacket(NP.CreatePacket("200;1;0;0;0;1;0$wBłąd programowania grafiki" + CRLF));
-            SendPacket(NP.CreatePacket("200;2;0;0;0;1;0$w" + CE.errname(8) + CRLF));
+            if (!isGraphic) SendPacket(NP.CreatePacket("200;1;0;0;0;1;0$wBłąd programowania animacji" + endline));
+            else SendPacket(NP.CreatePacket("200;1;0;0;0;1;0$wBłąd programowania grafiki" + endline));
+            SendPacket(NP.CreatePacket("200;2;0;0;0;1;0$w" + CE.errname(8) + endline));
             SendPacket(NP.CreatePacket("1;200;0;0$w"));
         }
         protected override void Dispose(bool disposing)

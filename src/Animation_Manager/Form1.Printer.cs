@@ -959,10 +959,9 @@ namespace Animation_Manager
             this.progressBar1.Value = 0;
 
             int i = 0;
-            i = 0;
             while (i < len)
             {
-                int brd = 0;
+                int count = 0;
                 try
                 {
                     if (serialPort1.IsOpen == true)
@@ -977,30 +976,30 @@ namespace Animation_Manager
                         if (Check(bitrate[j]))
                         {
                             info(bitrate[j]);
-                            string zz = "LORRERIO/ " + nazwa + " /" + serialPort1.PortName + " /" + bitrate[j];
+                            string displayText = "LORRERIO/ " + nazwa + " /" + serialPort1.PortName + " /" + bitrate[j];
                             string specport = serialPort1.PortName;
-                            if (brd == 0)
+                            if (count == 0)
                             {
-                                comboBox1.Items.Add(zz);
+                                comboBox1.Items.Add(displayText);
                             }
                             if (specport.CompareTo(serialPort1.PortName) == 0)
                             {
-                                brd++;
+                                count++;
                             }
                         }
                         novi = false; //XML
                         if (Check(bitrate[j]))
                         {
                             info(bitrate[j]);
-                            string zz = "XML/ " + nazwa + " /" + serialPort1.PortName + " /" + bitrate[j];
+                            string displayText = "XML/ " + nazwa + " /" + serialPort1.PortName + " /" + bitrate[j];
                             string specport = serialPort1.PortName;
-                            if (brd == 0)
+                            if (count == 0)
                             {
-                                comboBox1.Items.Add(zz);
+                                comboBox1.Items.Add(displayText);
                             }
                             if (specport.CompareTo(serialPort1.PortName) == 0)
                             {
-                                brd++;
+                                count++;
                             }
                         }
                     }
