@@ -47,7 +47,7 @@ namespace Animation_Manager
                     {
                         System.Threading.Thread.Sleep(60);
                         byte[] bytesnovi = new byte[serialPort1.BytesToRead];
-                        int noviread = serialPort1.Read(bytesnovi, 0, bytesnovi.Length);
+                        serialPort1.Read(bytesnovi, 0, bytesnovi.Length);
                         if (bytesnovi.Length != 0)
                         {
                             BitArray bitssnovi = new BitArray(bytesnovi);
@@ -124,14 +124,14 @@ namespace Animation_Manager
         {
             int[] speedtable = { 115200, 9600, 19200, 57600, 1200, 2400, 4800, 38400 };
             //szybkośći transmisji
-            int schetchik = portcmbox.Items.Count;
+            int portcount = portcmbox.Items.Count;
             //liczba portów com
-            progressBar1.Maximum = schetchik * speedtable.Length;
+            progressBar1.Maximum = portcount * speedtable.Length;
             progressBar1.Value = 0;
             int i = 0;
             string protokol;
             if (novi) protokol = "LORRERIO"; else protokol = "XML";
-            for (i = 0; i < schetchik; i++)
+            for (i = 0; i < portcount; i++)
             {
                 int count = 0;
                 try
@@ -488,8 +488,7 @@ namespace Animation_Manager
 
         public string ToBase64(byte[] byteToBase)
         {
-            string wynik = Convert.ToBase64String(byteToBase);
-            return wynik;
+            return Convert.ToBase64String(byteToBase);
         }
 
  
@@ -580,15 +579,15 @@ namespace Animation_Manager
             try
             {
                 string serialTxt = "";
-                byte[] buffer2 = new byte[1024];
-                int recivedLen;
-                long tInit = (long)Environment.TickCount;
+                byte[] buffer = new byte[1024];
+                int receivedLen;
+                long tInit = Environment.TickCount;
                 nStream.ReadTimeout = timeout;
                 do
                 {
-                    recivedLen = nStream.Read(buffer2, 0, buffer2.Length);
-                    if (recivedLen > 0)
-                    { serialTxt += Encoding.GetEncoding(1250).GetString(buffer2, 0, recivedLen);
+                    receivedLen = nStream.Read(buffer, 0, buffer.Length);
+                    if (receivedLen > 0)
+                    { serialTxt += Encoding.GetEncoding(1250).GetString(buffer, 0, receivedLen);
                     if (serialTxt.EndsWith(endPacket))
                     {
                         nStream.Flush();
@@ -597,7 +596,6 @@ namespace Animation_Manager
                 }
                 }
                 while (Environment.TickCount - tInit < timeout);
-                tInit = (long)Environment.TickCount - tInit;
                 return "";
             }
             catch
@@ -669,7 +667,6 @@ namespace Animation_Manager
         private void button4_Click(object sender, EventArgs e)
         {
             //button załaduj plik png
-            char[] buffer2 = new char[4000];
             OpenFileDialog openFileDialog1 = new OpenFileDialog();
             openFileDialog1.Multiselect = true;
             openFileDialog1.Filter = "Animations Files (.png)|*.png|All Files (*.*)|*.*";
@@ -682,10 +679,10 @@ namespace Animation_Manager
                     {
                         shortname = Path.GetFileName(file);
                         Image animaImage = Image.FromFile(file);
-                        int imageWorth = animaImage.Width;
-                        int imageHeightTh = animaImage.Height;
+                        int imageWidth = animaImage.Width;
+                        int imageHeight = animaImage.Height;
                         animaImage.Dispose();
-                        if (imageWorth <= 480 && imageHeightTh <= 272)
+                        if (imageWidth <= 480 && imageHeight <= 272)
                             listBox1.Items.Add(file);
                         else
                         {
@@ -764,7 +761,7 @@ namespace Animation_Manager
                             checkdle = true;
                             string dane;
                             string komenda = "begin";
-                            int licznik = 1024;
+                            int rozmiarpaczki = 1024;
                             int iterator = 0;
                             int checkiterator = 0;
                             int bufor = 0;
@@ -775,21 +772,21 @@ namespace Animation_Manager
                                     PrinterVersion == VERSION_HDE3 ||
                             	    PrinterVersion == VERSION_HDE_ONLINE)
                                 {
-                                    string plip = checkPortConnection();
-                                    if(plip.CompareTo("PC2") == 0) licznik = 49000;
+                                    string port = checkPortConnection();
+                                    if(port.CompareTo("PC2") == 0) rozmiarpaczki = 49000;
                     				else if (rs)
                                     {
-                                    	if (Convert.ToInt32(serialPort1.BaudRate) <= 9600 && (GetRS232ActivePort(1, "PC") || GetRS232ActivePort(2, "PC"))) 
-                                    		licznik = 1024; 
-                                    	else if (Convert.ToInt32(serialPort1.BaudRate) > 9600 && (GetRS232ActivePort(1, "PC") || GetRS232ActivePort(2, "PC"))) 
-                                    		licznik = 18000;
-                                    	else licznik = 18000;
+                                    	if (serialPort1.BaudRate <= 9600 && (GetRS232ActivePort(1, "PC") || GetRS232ActivePort(2, "PC"))) 
+                                    		rozmiarpaczki = 1024; 
+                                    	else if (serialPort1.BaudRate > 9600 && (GetRS232ActivePort(1, "PC") || GetRS232ActivePort(2, "PC"))) 
+                                    		rozmiarpaczki = 18000;
+                                    	else rozmiarpaczki = 18000;
                                     }
-                                    else licznik = 18000;
+                                    else rozmiarpaczki = 18000;
                                 }
                                 else
                                 {
-                                    licznik = 1024;
+                                    rozmiarpaczki = 1024;
                                 }
                             }
                             else  //dla protokołu XML
@@ -800,16 +797,16 @@ namespace Animation_Manager
                                 {
                                     if (rs)
                                     {
-                                    	if (Convert.ToInt32(serialPort1.BaudRate) <= 9600 && (GetRS232ActivePort(1, "PC") || GetRS232ActivePort(2, "PC"))) 
-                                    		licznik = 1024; else if (Convert.ToInt32(serialPort1.BaudRate) > 9600 && (GetRS232ActivePort(1, "PC") || GetRS232ActivePort(2, "PC"))) 
-                                    		licznik = 10000;
-                                    	else licznik = 18000;
+                                    	if (serialPort1.BaudRate <= 9600 && (GetRS232ActivePort(1, "PC") || GetRS232ActivePort(2, "PC"))) 
+                                    		rozmiarpaczki = 1024; else if (serialPort1.BaudRate > 9600 && (GetRS232ActivePort(1, "PC") || GetRS232ActivePort(2, "PC"))) 
+                                    		rozmiarpaczki = 10000;
+                                    	else rozmiarpaczki = 18000;
                                     }
-                                    else licznik = 18000;
+                                    else rozmiarpaczki = 18000;
                                 }
                                 else
                                 {
-                                    licznik = 4500;
+                                    rozmiarpaczki = 4500;
                                 }
                             }
                             do
@@ -818,26 +815,26 @@ namespace Animation_Manager
                                 if (checkdle && !cancelbtnclick)
                                 {
                                     ernumber = -1;
-                                    this.Invoke(new Action(() => { progresbr.Maximum = Convert.ToInt32(fileInBase64.Length / licznik); progressBar2.Maximum = animationList.Count; }));
+                                    this.Invoke(new Action(() => { progresbr.Maximum = fileInBase64.Length / rozmiarpaczki; progressBar2.Maximum = animationList.Count; }));
 
                                     //sprawdzanie czy ostatni pakiet jest o takiej samej wielkości
-                                    if (iterator + licznik > fileInBase64.Length)
+                                    if (iterator + rozmiarpaczki > fileInBase64.Length)
                                     {
-                                        //gdy się nie równa, licznik zmniejszany do liczby pozostałych znaków
+                                        //gdy się nie równa, rozmiarpaczki zmniejszany do liczby pozostałych znaków
                                         //zamiast modulo
-                                        while (iterator + licznik > fileInBase64.Length)
+                                        while (iterator + rozmiarpaczki > fileInBase64.Length)
                                         {
-                                            if (iterator > fileInBase64.Length) licznik = iterator - fileInBase64.Length;
-                                            else if ((iterator) < fileInBase64.Length) licznik = fileInBase64.Length - iterator;
-                                            else licznik--;
+                                            if (iterator > fileInBase64.Length) rozmiarpaczki = iterator - fileInBase64.Length;
+                                            else if ((iterator) < fileInBase64.Length) rozmiarpaczki = fileInBase64.Length - iterator;
+                                            else rozmiarpaczki--;
 
                                         }
                                     }
                                     //informacja o iteracjach - pakietach
                                     checkiterator++;
                                     //wycinanie animacji
-                                    dane = fileInBase64.Substring(iterator, licznik);
-                                    iterator = iterator + licznik;
+                                    dane = fileInBase64.Substring(iterator, rozmiarpaczki);
+                                    iterator = iterator + rozmiarpaczki;
 
                                     //wysyłanie przez dane LORRERIO
                                     if (lorrerio)
@@ -851,7 +848,7 @@ namespace Animation_Manager
                                         {
                                             bufor = 1;
                                         }
-                                        SendPacket(NP.CreatePacket(bufor + ";1@A" + length + "/" + licznik + "/" + shortname + "\r" + dane + "\r"));
+                                        SendPacket(NP.CreatePacket(bufor + ";1@A" + length + "/" + rozmiarpaczki + "/" + shortname + "\r" + dane + "\r"));
                                         //sprawdzanie czy doszło dane
                                         if (!cancelbtnclick)
                                         {
@@ -859,7 +856,7 @@ namespace Animation_Manager
                                             //jeżeli jakaś mała usterka to ponów próbę i jeżeli dalej coś jest nie tak to  odczytaj błąd
                                             if (!checkdle)
                                             {
-                                                SendPacket(NP.CreatePacket(bufor + ";1@A" + length + "/" + licznik + "/" + shortname + "\r" + dane + "\r"));
+                                                SendPacket(NP.CreatePacket(bufor + ";1@A" + length + "/" + rozmiarpaczki + "/" + shortname + "\r" + dane + "\r"));
                                                 checkdle = senddlenovi();
                                                 if (!checkdle)
                   
@@ -888,7 +885,6 @@ namespace Animation_Manager
                                         //sprwadzanie czy doszło
                                         if (!cancelbtnclick)
                                         {
-                                            checkdle = false;
                                             checkdle = sendpackettodle(XP.createpacket(Send("enq")));
                                             iloscvid = 0;
                                             if (!checkdle)
@@ -982,7 +978,7 @@ namespace Animation_Manager
                     }
                     catch (Exception)
                     {
-                        ernumber = Convert.ToInt32(-1);
+                        ernumber = -1;
                         SendNonfiscalError(ernumber);
                         return false;
                     }
@@ -1020,7 +1016,7 @@ namespace Animation_Manager
                     }
                     catch
                     {
-                        ernumber = Convert.ToInt32(-1);
+                        ernumber = -1;
                         SendNonfiscalError(ernumber);
                         return false;
                     }
