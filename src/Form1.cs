@@ -78,7 +78,7 @@ namespace Animation_Manager
 
 
         public int BonoAnimaWidth;
-        public int BonoAnimaHeigh;
+        public int BonoAnimaHeight;
         private string PlaylistSelectToEdit; //identyfikator nazwy listy odtwarzania w której toczy sie gra (nazwy ArrayList wybranej z listboksa)
 
         private int StaryNr = -1;

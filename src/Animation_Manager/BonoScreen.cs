@@ -48,7 +48,7 @@ namespace Animation_Manager
                 return;
             //podgląd grafiki wybranej w kroku wcześniej, umieszczonej w punkcie pod kursorem
             int width = Math.Max(1, form1.BonoAnimaWidth) * Zoom;
-            int height = Math.Max(1, form1.BonoAnimaHeigh) * Zoom;
+            int height = Math.Max(1, form1.BonoAnimaHeight) * Zoom;
             Rectangle rect = new Rectangle(hoverPoint.X * Zoom, hoverPoint.Y * Zoom, width, height);
             using (SolidBrush brush = new SolidBrush(Color.FromArgb(100, Color.Lime)))
             {

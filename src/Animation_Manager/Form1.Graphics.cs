@@ -38,7 +38,7 @@ namespace Animation_Manager
                     }
                     catch
                     {
-                        ernumber = Convert.ToInt32(-1);
+                        ernumber = -1;
                         SendNonfiscalError(ernumber);
                         return false;
                     }
@@ -83,7 +83,7 @@ namespace Animation_Manager
                     }
                     catch
                     {
-                        ernumber = Convert.ToInt32(-1);
+                        ernumber = -1;
                         SendNonfiscalError(ernumber);
                         return false;
                     }
@@ -171,45 +171,45 @@ namespace Animation_Manager
                         logoImage.Dispose();
                         logoImage = b;
                     }
-                    int printerweidth;
-                    int printerheigh;
-                    printerweidth = 400;
-                    printerheigh = 500;
+                    int printerwidth;
+                    int printerheight;
+                    printerwidth = 400;
+                    printerheight = 500;
                     if (this.radioHDE.Checked)
                     {
-                        printerweidth = 576;
-                        printerheigh = 256;
+                        printerwidth = 576;
+                        printerheight = 256;
                     }
                     else if (this.radioBonoE.Checked)
                     {
-                        printerweidth = 384;
-                        printerheigh = 256;
+                        printerwidth = 384;
+                        printerheight = 256;
                     }
                     else if (this.radioDelio.Checked)
                     {
-                        printerweidth = 396;
-                        printerheigh = 256;
+                        printerwidth = 396;
+                        printerheight = 256;
                     }
                     else if (this.radioDeon.Checked)
                     {
-                        printerweidth = 384;
-                        printerheigh = 200;
+                        printerwidth = 384;
+                        printerheight = 200;
                     }
-                    if (logoImage.Width > printerweidth || logoImage.Height > printerheigh)
+                    if (logoImage.Width > printerwidth || logoImage.Height > printerheight)
                     {
                         System.Windows.Forms.MessageBox.Show("Błędna rozdzielczość grafiki !!!");
 
-                        int newWidth = printerweidth;
+                        int newWidth = printerwidth;
                         int newHeight = logoImage.Height * newWidth / logoImage.Width;
-                        if (newHeight > printerheigh)
+                        if (newHeight > printerheight)
                         {
                             // Resize with height instead
-                            newWidth = logoImage.Width * printerheigh / logoImage.Height;
-                            newHeight = printerheigh;
+                            newWidth = logoImage.Width * printerheight / logoImage.Height;
+                            newHeight = printerheight;
                         }
                         Image newBitmap = logoImage.GetThumbnailImage(newWidth, newHeight, null, IntPtr.Zero);
                         logoImage.Dispose();
-                        logoImage = (Bitmap)newBitmap;
+                        logoImage = newBitmap;
                         logoImageRealWidth = logoImage.Width;
                         if (logoImage.Width % itemsPerLine != 0)
                         {
@@ -268,14 +268,14 @@ namespace Animation_Manager
         public byte[] imageToByteArray(Bitmap bmp)
         {
             int temp1 = bmp.Width % 8;
-            int iKonwerter = 0;
+            int padding = 0;
             if (temp1 == 0)
             {
-                iKonwerter = 0;
+                padding = 0;
             }
             else
             {
-                iKonwerter = 8 - temp1;
+                padding = 8 - temp1;
             }
             StringBuilder bits = new StringBuilder();
             for (int Y = 0; Y < bmp.Height; Y++)
@@ -292,9 +292,9 @@ namespace Animation_Manager
                         bits.Append(0);
                     }
                 }
-                if (iKonwerter > 0)
+                if (padding > 0)
                 {
-                    for (int Z = 0; Z < iKonwerter; Z++)
+                    for (int Z = 0; Z < padding; Z++)
                     {
                         bits.Append(1);
                     }
@@ -302,12 +302,7 @@ namespace Animation_Manager
             }
             byte[] bytes = getBitwiseByteArray(bits.ToString());
             Array.Reverse(bytes);
-            List<byte> list = new List<byte>();
-            foreach (byte bit in bytes)
-            {
-                list.Add(bit);
-            }
-            return list.ToArray();
+            return bytes;
         }
         private byte[] getBitwiseByteArray(string input)
         {
@@ -352,20 +347,20 @@ namespace Animation_Manager
             {
                 cancelbtnclick = false;
                 Bitmap tempbitmap = new Bitmap(logoImage);
-                string isthisname = logoImageRealWidth.ToString("X2");
-                string heigh = tempbitmap.Height.ToString("X2");
+                string width = logoImageRealWidth.ToString("X2");
+                string height = tempbitmap.Height.ToString("X2");
                 Byte[] imageBytes = imageToByteArray(tempbitmap);
                 tempbitmap.Dispose();
                 file = ToHex(imageBytes);
-                while (isthisname.Length != 4)
+                while (width.Length != 4)
                 {
-                    isthisname = 0 + isthisname;
+                    width = 0 + width;
                 }
-                while (heigh.Length != 4)
+                while (height.Length != 4)
                 {
-                    heigh = 0 + heigh;
+                    height = 0 + height;
                 }
-                file = isthisname + heigh + file;
+                file = width + height + file;
                 sizebox = file.Length;
                 if (file.Length != 0)
                 {
@@ -374,9 +369,9 @@ namespace Animation_Manager
                     checkdle = true;
                     string send;
                     string attribute = "begin";
-                    int x = 1024;
+                    int rozmiarpaczki = 1024;
                     int skip = 0;
-                    int ki = 0;
+                    int numerpaczki = 0;
                     int offset = 0;
                     int graphicNumber;
                     if (PrinterVersion != VERSION_HDE2
@@ -388,11 +383,11 @@ namespace Animation_Manager
                         graphicNumber = Number(numericUpDown2); //Mono: wpisany numer nie zawsze trafia do Value
                     if (novi)
                     {
-                        x = 128;
+                        rozmiarpaczki = 128;
                     }
                     else
                     {
-                        x = 4400;
+                        rozmiarpaczki = 4400;
                     }
                     do
                     {
@@ -402,24 +397,24 @@ namespace Animation_Manager
                         if (checkdle)
                         {
                             ernumber = -1;
-                            progressBar4.Maximum = Convert.ToInt32(file.Length / x);
-                            if ((skip + x) > file.Length)
+                            progressBar4.Maximum = file.Length / rozmiarpaczki;
+                            if ((skip + rozmiarpaczki) > file.Length)
                             {
-                                while ((skip + x) > file.Length)
+                                while ((skip + rozmiarpaczki) > file.Length)
                                 {
-                                    x--;
+                                    rozmiarpaczki--;
                                 }
                             }
-                            ki++;
-                            send = file.Substring(skip, x);
-                            skip = skip + x;
+                            numerpaczki++;
+                            send = file.Substring(skip, rozmiarpaczki);
+                            skip = skip + rozmiarpaczki;
                             if (novi)
                             {
-                                SendPacket(NP.CreatePacket("0;0;" + graphicNumber + "^f0" + "/" + sizebox + "/" + offset + "/" + x + "/" + send + "\r"));
+                                SendPacket(NP.CreatePacket("0;0;" + graphicNumber + "^f0" + "/" + sizebox + "/" + offset + "/" + rozmiarpaczki + "/" + send + "\r"));
                                 checkdle = false;
                                 if (!cancelbtnclick) checkdle = senddlenovi();
                                 if (!checkdle) checkErrNo();
-                                offset = offset + x;
+                                offset = offset + rozmiarpaczki;
                             }
                             else
                             {
@@ -427,19 +422,18 @@ namespace Animation_Manager
                                 {
                                     attribute = "all";
                                 }
-                                else if (ki == 1)
+                                else if (numerpaczki == 1)
                                 {
                                     attribute = "begin";
                                 }
-                                if (ki != 1)
+                                if (numerpaczki != 1)
                                 {
                                     attribute = "next";
                                 }
                                 SendPacket(XP.createpacket("<graphic action=\"programm\" id = \"" + graphicNumber + "\" type= \"" + attribute + "\">" + send + "</graphic>"));
-                                checkdle = false;
                                 checkdle = sendpackettodle(XP.createpacket(Send("enq")));
                                 if (!checkdle) checkErrXml();
-                                if (file.Length == skip && (ki > 1))
+                                if (file.Length == skip && (numerpaczki > 1))
                                 {
                                     SendPacket(XP.createpacket("<graphic action=\"programm\" id = \"" + graphicNumber + "\" type= \"end\">" + "</graphic>"));
                                     checkdle = false;
@@ -553,8 +547,7 @@ namespace Animation_Manager
                     novi = true;
                     while (!tcpconnnovi(ipbox.Text, tcpportbox.Text) && !ApExit)
                     {
-                        bool ac = tcpconnnovi(ipbox.Text, tcpportbox.Text);
-                        if (!ac)
+                        if (!tcpconnnovi(ipbox.Text, tcpportbox.Text))
                         {
                             dialogResult = MessageBox.Show("Nie udało się powrócić do ustawień początkowych ponieważ drukarka nie odpowiada. Aby program wysłał konfigurację podłącz drukarkę, a następnie wciśnij przycik \"OK\". Jeżeli nie chcesz wracać do poprzednich ustawień wciśnij przycisk \"Anuluj\".",
                               "Utrata połączenia z drukarką", MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation);
@@ -570,8 +563,7 @@ namespace Animation_Manager
                     novi = false;
                     while (!tcpconnxml(ipbox.Text, tcpportbox.Text) && !ApExit)
                     {
-                        bool ac = tcpconnxml(ipbox.Text, tcpportbox.Text);
-                        if (!ac)
+                        if (!tcpconnxml(ipbox.Text, tcpportbox.Text))
                         {
                             dialogResult = MessageBox.Show("Nie udało się powrócić do ustawień początkowych ponieważ drukarka nie odpowiada. Aby program wysłał konfigurację podłącz drukarkę, a następnie wciśnij przycik \"OK\". Jeżeli nie chcesz wracać do poprzednich ustawień wciśnij przycisk \"Anuluj\".",
                               "Utrata połączenia z drukarką", MessageBoxButtons.OKCancel, MessageBoxIcon.Exclamation);
@@ -661,28 +653,27 @@ namespace Animation_Manager
                     this.textOpenDialogBonoAnimation.Text = Path.GetFileName(newOFD.FileName);
                     MemoryStream backup = new MemoryStream();
                     Bonologo.Save(backup, System.Drawing.Imaging.ImageFormat.Bmp);
-                    int itemsPerLine = 8;
                     int width = 132;
-                    int heigh = 64;
-                    if (Bonologo.Width > width || Bonologo.Height > heigh)
+                    int height = 64;
+                    if (Bonologo.Width > width || Bonologo.Height > height)
                     {
                         int newWidth = width;
                         int newHeight = Bonologo.Height * newWidth / Bonologo.Width;
-                        if (newHeight > heigh)
+                        if (newHeight > height)
                         {
-                            newWidth = Bonologo.Width * heigh / Bonologo.Height;
-                            newHeight = heigh;
+                            newWidth = Bonologo.Width * height / Bonologo.Height;
+                            newHeight = height;
                         }
                         Image newBitmap = Bonologo.GetThumbnailImage(newWidth, newHeight, null, IntPtr.Zero);
                         Bonologo.Dispose();
-                        Bonologo = (Bitmap)newBitmap;
+                        Bonologo = newBitmap;
                     }
                     Bitmap bmp1bpp = BitmapTo1Bpp((Bitmap)Bonologo);
                     Bonologo.Dispose();
                     Bonologo = bmp1bpp;
                     this.pictureBox4.Image = Bonologo;
                     BonoAnimaWidth = Bonologo.Width;
-                    BonoAnimaHeigh = Bonologo.Height;
+                    BonoAnimaHeight = Bonologo.Height;
                 }
                 catch (Exception)
                 {
