@@ -230,20 +230,20 @@ namespace Animation_Manager
 
                 if (comboBox1.Text != "")
                 {
-                    int lenghtOfKMODEL = 0;
+                    int separator;
                     string text = comboBox1.Text;
                     string model = text.Substring(0, text.IndexOf("/"));
-                    lenghtOfKMODEL = text.IndexOf("/");
-                    text = text.Substring(lenghtOfKMODEL + 1);
+                    separator = text.IndexOf("/");
+                    text = text.Substring(separator + 1);
                     if (model.CompareTo("LORRERIO") == 0)
                     {
                         novi = true;
                         PrinterVersion = HDEVersion();
-                        lenghtOfKMODEL = text.IndexOf("/");
-                        text = text.Substring(lenghtOfKMODEL + 1);
+                        separator = text.IndexOf("/");
+                        text = text.Substring(separator + 1);
                         model = text.Substring(0, text.IndexOf("/"));
-                        lenghtOfKMODEL = text.IndexOf("/");
-                        text = text.Substring(lenghtOfKMODEL + 1);
+                        separator = text.IndexOf("/");
+                        text = text.Substring(separator + 1);
                         com = comboBox1.Text.Substring(0, comboBox1.Text.LastIndexOf(" /"));
                         com = com.Substring(com.LastIndexOf(" /") + 2);
                         speed = comboBox1.Text.Substring(comboBox1.Text.LastIndexOf(" /") + 2);
@@ -257,8 +257,8 @@ namespace Animation_Manager
                     else if (model.CompareTo("XML") == 0)
                     {
                         model = text.Substring(0, text.IndexOf("/"));
-                        lenghtOfKMODEL = text.IndexOf("/");
-                        text = text.Substring(lenghtOfKMODEL + 1);
+                        separator = text.IndexOf("/");
+                        text = text.Substring(separator + 1);
                         com = comboBox1.Text.Substring(0, comboBox1.Text.LastIndexOf(" /"));
                         com = com.Substring(com.LastIndexOf(" /") + 2);
                         speed = comboBox1.Text.Substring(comboBox1.Text.LastIndexOf(" /") + 2);
@@ -281,8 +281,8 @@ namespace Animation_Manager
                                 serialPort1.BaudRate = Convert.ToInt32(speed);
                                 serialPort1.PortName = com;
                                 serialPort1.Open();
-                                string ASCIIHEX = "\r";
-                                SendPacket(NP.CreatePacket("1^c5" + ASCIIHEX + "2" + ASCIIHEX)); //send lorrerio packet
+                                string endline = "\r";
+                                SendPacket(NP.CreatePacket("1^c5" + endline + "2" + endline)); //send lorrerio packet
 
                                 serialPort1.Close();
                                 novi = false;
@@ -526,8 +526,8 @@ namespace Animation_Manager
                 {
                     if (novi)
                     {
-                        string ASCIIHEX = "\r";
-                        SendPacket(NP.CreatePacket("1^c96" + ASCIIHEX + "2" + ASCIIHEX));
+                        string endline = "\r";
+                        SendPacket(NP.CreatePacket("1^c96" + endline + "2" + endline));
                     }
                     else
                     {
@@ -542,7 +542,7 @@ namespace Animation_Manager
                     string returnValue = "";
 
                     PlaylistGraphicListBox.Items.Clear();
-                    while (tries < 20)
+                    while (tries < ANIMATION_PLAYLIST_COUNT)
                     {
                         Thread.Sleep(50);
                         returnValue = CheckPlaylist(tries);
@@ -1029,7 +1029,7 @@ namespace Animation_Manager
                     ba = new BonoAnimation(this);
                     if (textnumberclip.TextLength != 0 && textreplays.TextLength != 0)
                     {
-                        string nag1, mies1, dzien1, nag2, mies2, dzien2;
+                        string rok1, mies1, dzien1, rok2, mies2, dzien2;
                         string DateStart = dateTimePicker1.Value.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
                         string TimeStart = dateTimePicker1.Value.ToString("HH:mm", CultureInfo.InvariantCulture);
                         string DateEnd = dateTimePicker2.Value.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
@@ -1037,43 +1037,43 @@ namespace Animation_Manager
 
 
                         string[] kwa1 = DateStart.Split('-');
-                        nag1 = kwa1[0];
-                        nag1 = nag1.Substring(2);
+                        rok1 = kwa1[0];
+                        rok1 = rok1.Substring(2);
                         mies1 = kwa1[1];
-                        int liczbamies = System.Convert.ToInt32(mies1);
-                        mies1 = liczbamies.ToString();
+                        int liczba = System.Convert.ToInt32(mies1);
+                        mies1 = liczba.ToString();
                         dzien1 = kwa1[2];
-                        liczbamies = System.Convert.ToInt32(dzien1);
-                        dzien1 = liczbamies.ToString();
+                        liczba = System.Convert.ToInt32(dzien1);
+                        dzien1 = liczba.ToString();
 
                         //Godziny start
                         string[] g1 = TimeStart.Split(':');
                         BHour1 = g1[0];
-                        liczbamies = System.Convert.ToInt32(BHour1);
-                        BHour1 = liczbamies.ToString();
+                        liczba = System.Convert.ToInt32(BHour1);
+                        BHour1 = liczba.ToString();
                         BMinutes1 = g1[1];
-                        liczbamies = System.Convert.ToInt32(BMinutes1);
-                        BMinutes1 = liczbamies.ToString();
+                        liczba = System.Convert.ToInt32(BMinutes1);
+                        BMinutes1 = liczba.ToString();
 
                         //Daty EQ
                         string[] g2 = DateEnd.Split('-');
-                        nag2 = g2[0];
-                        nag2 = nag2.Substring(2);
+                        rok2 = g2[0];
+                        rok2 = rok2.Substring(2);
                         mies2 = g2[1];
-                        liczbamies = System.Convert.ToInt32(mies2);
-                        mies2 = liczbamies.ToString();
+                        liczba = System.Convert.ToInt32(mies2);
+                        mies2 = liczba.ToString();
                         dzien2 = g2[2];
-                        liczbamies = System.Convert.ToInt32(dzien2);
-                        dzien2 = liczbamies.ToString();
+                        liczba = System.Convert.ToInt32(dzien2);
+                        dzien2 = liczba.ToString();
 
                         //Godziny EQ
                         string[] g3 = TimeEnd.Split(':');
                         EHour1 = g3[0];
-                        liczbamies = System.Convert.ToInt32(EHour1);
-                        EHour1 = liczbamies.ToString();
+                        liczba = System.Convert.ToInt32(EHour1);
+                        EHour1 = liczba.ToString();
                         EMinutes1 = g3[1];
-                        liczbamies = System.Convert.ToInt32(EMinutes1);
-                        EMinutes1 = liczbamies.ToString();
+                        liczba = System.Convert.ToInt32(EMinutes1);
+                        EMinutes1 = liczba.ToString();
 
                         //obliczenie na jakie dni tygodnia program bedzie działał
 
@@ -1115,7 +1115,7 @@ namespace Animation_Manager
                     ba = new BonoAnimation(this); //po „Pomiń” na pan_progr_graf ba nie było utworzone
                     int rc, date_act;
                     if (checkBox2.Checked) date_act = 1; else date_act = 0;
-                    string edate, edate2, edate3, nag11, mies11, dzien12, bhsta, bmsta, etsta, etsta1;
+                    string byear, bmonth, bday, bhour, bminutes, eyear, emonth, eday, ehour, eminutes;
 
 
                     //daty before EQ
@@ -1124,36 +1124,36 @@ namespace Animation_Manager
                     string DateAEQ = dateTimePicker3.Value.ToString("yyyy-MM-dd", CultureInfo.InvariantCulture);
                     string TimeAEQ = dateTimePicker3.Value.ToString("HH:mm", CultureInfo.InvariantCulture);
                     string[] kwa2 = DateBEQ.Split('-');
-                    edate = kwa2[0];
-                    edate = edate.Substring(2);
-                    edate2 = kwa2[1];
-                    edate2 = Convert.ToInt32(edate2).ToString();
-                    edate3 = kwa2[2];
-                    edate3 = Convert.ToInt32(edate3).ToString();
+                    byear = kwa2[0];
+                    byear = byear.Substring(2);
+                    bmonth = kwa2[1];
+                    bmonth = Convert.ToInt32(bmonth).ToString();
+                    bday = kwa2[2];
+                    bday = Convert.ToInt32(bday).ToString();
                     string[] g4 = TimeBEQ.Split(':');
-                    nag11 = g4[0];
-                    nag11 = Convert.ToInt32(nag11).ToString();
-                    mies11 = g4[1];
-                    mies11 = Convert.ToInt32(mies11).ToString();
+                    bhour = g4[0];
+                    bhour = Convert.ToInt32(bhour).ToString();
+                    bminutes = g4[1];
+                    bminutes = Convert.ToInt32(bminutes).ToString();
 
                     //daty after EQ
                     string[] g5 = DateAEQ.Split('-');
-                    dzien12 = g5[0];
-                    dzien12 = dzien12.Substring(2);
-                    bhsta = g5[1];
-                    bhsta = Convert.ToInt32(bhsta).ToString();
-                    bmsta = g5[2];
-                    bmsta = Convert.ToInt32(bmsta).ToString();
+                    eyear = g5[0];
+                    eyear = eyear.Substring(2);
+                    emonth = g5[1];
+                    emonth = Convert.ToInt32(emonth).ToString();
+                    eday = g5[2];
+                    eday = Convert.ToInt32(eday).ToString();
                     string[] g6 = TimeAEQ.Split(':');
-                    etsta = g6[0];
-                    etsta = Convert.ToInt32(etsta).ToString();
-                    etsta1 = g6[1];
-                    etsta1 = Convert.ToInt32(etsta1).ToString();
+                    ehour = g6[0];
+                    ehour = Convert.ToInt32(ehour).ToString();
+                    eminutes = g6[1];
+                    eminutes = Convert.ToInt32(eminutes).ToString();
 
                     if (checkBox10.Checked) rc = 1; else rc = 0;
 
-                    ba.createSchedule(date_act, 0, Convert.ToInt32(textnumberclip.Text), edate, edate2, edate3, BHour1, BMinutes1, 1, dzien12, bhsta, bmsta, EHour1, EMinutes1, 1, sum, textreplays.Text);
-                    ba.createClipSettings(rc, Convert.ToInt32(textTimeAfterReceipt.Text), edate, edate2, edate3, nag11, mies11, 1, dzien12, bhsta, bmsta, etsta, etsta1, 1, Convert.ToInt32(textreplays.Text), Number(NumericRefreshScreen), 0); //Mono: wpisana liczba nie zawsze trafia do Value
+                    ba.createSchedule(date_act, 0, Convert.ToInt32(textnumberclip.Text), byear, bmonth, bday, BHour1, BMinutes1, 1, eyear, emonth, eday, EHour1, EMinutes1, 1, sum, textreplays.Text);
+                    ba.createClipSettings(rc, Convert.ToInt32(textTimeAfterReceipt.Text), byear, bmonth, bday, bhour, bminutes, 1, eyear, emonth, eday, ehour, eminutes, 1, Convert.ToInt32(textreplays.Text), Number(NumericRefreshScreen), 0); //Mono: wpisana liczba nie zawsze trafia do Value
 
                     pan_lista_odtw.Visible = false;
                     pan_progr_reklam.Visible = true;
@@ -1190,21 +1190,19 @@ namespace Animation_Manager
                         int starty = Convert.ToInt32(textStartY.Text+"000");
                         int stopx = Convert.ToInt32(textStopX.Text+"000");
                         int stopy = Convert.ToInt32(textStopY.Text+"000");
-                        int ilKrekow = Convert.ToInt32(textIlKrok.Text);
+                        int ilKrokow = Convert.ToInt32(textIlKrok.Text);
                         int anim = 0;
                         string packet = "";
                         if (checkAtr.Checked) anim = 2; else anim = 0;
                         int doExe = 0;
                         int buildnew= 0;
-                        doExe = 0;
-                        buildnew= 0;
                         packet = ba.createBonoAnimation((System.Drawing.Bitmap)Bonologo);
                         if (StaryNr != Convert.ToInt32(textNumberGraphic.Text))
                         {
                             ba.BuildPacket(packet, Convert.ToInt32(textNumberGraphic.Text), buildnew);
                         }
                         StaryNr = Convert.ToInt32(textNumberGraphic.Text);
-                        ba.createConfiguration(doExe, ProcessNumber, Convert.ToInt32(textnumberclip.Text), wyswt, ktTEQ, prTEQ, Convert.ToInt32(textRep.Text), startx, starty, stopx, stopy, ilKrekow, Convert.ToInt32(textNumberGraphic.Text), anim);
+                        ba.createConfiguration(doExe, ProcessNumber, Convert.ToInt32(textnumberclip.Text), wyswt, ktTEQ, prTEQ, Convert.ToInt32(textRep.Text), startx, starty, stopx, stopy, ilKrokow, Convert.ToInt32(textNumberGraphic.Text), anim);
                         DialogResult dr = MessageBox.Show("Programowanie dobiegło końca. Jeżeli na wyświetlaczu nie pojawiła się reklama, może być konieczne ponowne uruchowmienie urządzenia. Czy chcesz dodać kolejną grafikę?", "Czy dodać kolejną grafikę?", MessageBoxButtons.YesNo, MessageBoxIcon.Question);
                         if (dr == DialogResult.Yes)
                         {
