@@ -89,14 +89,14 @@ namespace Animation_Manager
         {
             form1.SendPacket(NP.CreatePacket(graf_or_text+"@AP" + processIndex + "/" + clipNumber + "/" + showTime + "/" + hideTime + "/" + pause + "/" + replay + "/" + startX + "/" + startY + "/" + endX + "/" + endY + "/" + timeFromTo + "/"+graphIndex+"/"+options+"/"));
         }
-        public void createSchedule(int active, int listIndex, int clipNumber, String BYear, String BMounth, String BDay, String BHour, String BMinutes, int BSeconds, String EYear, String EMounth, String EDay, String EHour, String EMinutes, int ESeconds, int weekdays, String replays)
+        public void createSchedule(int active, int listIndex, int clipNumber, String BYear, String BMonth, String BDay, String BHour, String BMinutes, int BSeconds, String EYear, String EMonth, String EDay, String EHour, String EMinutes, int ESeconds, int weekdays, String replays)
         {
-            form1.SendPacket(NP.CreatePacket(active+"@ALI" + listIndex + "/" + clipNumber + "/" + BYear + "/" + BMounth + "/" + BDay + "/" + BHour + "/" + BMinutes + "/" + BSeconds + "/" + EYear + "/" + EMounth + "/" + EDay + "/" + EHour + "/" + EMinutes + "/" + ESeconds + "/" + weekdays + "/" + replays + "/0/"));
+            form1.SendPacket(NP.CreatePacket(active+"@ALI" + listIndex + "/" + clipNumber + "/" + BYear + "/" + BMonth + "/" + BDay + "/" + BHour + "/" + BMinutes + "/" + BSeconds + "/" + EYear + "/" + EMonth + "/" + EDay + "/" + EHour + "/" + EMinutes + "/" + ESeconds + "/" + weekdays + "/" + replays + "/0/"));
         }
 
-        public void createClipSettings(int active,int TimeAfterReceipt,String BYear,String BMounth,String BDay ,String BHour,String BMinutes,int BSeconds ,String EYear,String EMounth,String EDay,String EHour,String EMinutes,int ESeconds,int clipactive,int refreshScreen,int Options)
+        public void createClipSettings(int active,int TimeAfterReceipt,String BYear,String BMonth,String BDay ,String BHour,String BMinutes,int BSeconds ,String EYear,String EMonth,String EDay,String EHour,String EMinutes,int ESeconds,int clipactive,int refreshScreen,int Options)
         {
-            form1.SendPacket(NP.CreatePacket(active+ "@AL" + TimeAfterReceipt + "/" + BYear + "/" + BMounth + "/" + BDay + "/" + BHour + "/" + BMinutes + "/" + BSeconds + "/" + EYear + "/" + EMounth + "/" + EDay + "/" + EHour + "/" + EMinutes + "/" + ESeconds + "/" + clipactive + "/" + refreshScreen + "/" + Options + "/"));
+            form1.SendPacket(NP.CreatePacket(active+ "@AL" + TimeAfterReceipt + "/" + BYear + "/" + BMonth + "/" + BDay + "/" + BHour + "/" + BMinutes + "/" + BSeconds + "/" + EYear + "/" + EMonth + "/" + EDay + "/" + EHour + "/" + EMinutes + "/" + ESeconds + "/" + clipactive + "/" + refreshScreen + "/" + Options + "/"));
 
         }
         public void AnimationProcessClear(int index)

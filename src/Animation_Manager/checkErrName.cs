@@ -5,7 +5,7 @@ namespace Animation_Manager
 {
     class checkErrName
     {
-        Dictionary<int, string> HDEdictonary = new Dictionary<int, String>()
+        Dictionary<int, string> HDEdictionary = new Dictionary<int, String>()
             {
                 {1,"Nie zainicjowany zegar RTC"},
                 {2,"Nieprawidłowy bajt kontrolny"},
@@ -158,7 +158,7 @@ namespace Animation_Manager
 
             if (errnum != -1)
             {
-                if (HDEdictonary.ContainsKey(errnum)) return HDEdictonary[errnum];
+                if (HDEdictionary.ContainsKey(errnum)) return HDEdictionary[errnum];
             }
             return "";
         
