@@ -10,7 +10,7 @@ using Xunit;
 
 namespace Animation_Manager.Tests
 {
-    //zadania 5-9 i 17: animacje HD E (programowanie, usuwanie, aktywna, wyłączenie) i błędy drukarki
+    //animacje HD E (programowanie, usuwanie, aktywna, wyłączenie) i błędy drukarki
     public class AnimationTests : IDisposable
     {
         readonly string dir = Path.Combine(Path.GetTempPath(), "anim" + Guid.NewGuid().ToString("N"));
@@ -79,7 +79,7 @@ namespace Animation_Manager.Tests
         }
 
         [Fact]
-        public void Job5_AnimationsUpTo480x272AreStoredByteForByte()
+        public void AnimationsUpTo480x272AreStoredByteForByte()
         {
             using (Printer printer = new Printer("hde2", "lorrerio"))
             using (Gui gui = new Gui())
@@ -101,7 +101,7 @@ namespace Animation_Manager.Tests
         }
 
         [Fact]
-        public void Job5_CancelStopsALongTransfer()
+        public void CancelStopsALongTransfer()
         {
             using (Printer printer = new Printer("hde1", "lorrerio"))
             using (Gui gui = new Gui())
@@ -121,7 +121,7 @@ namespace Animation_Manager.Tests
         }
 
         [Fact]
-        public void Job6_DeleteOneChosenFromThePrintersList()
+        public void DeleteOneChosenFromThePrintersList()
         {
             using (Printer printer = new Printer("hde3", "xml"))
             using (Gui gui = new Gui())
@@ -143,7 +143,7 @@ namespace Animation_Manager.Tests
         }
 
         [Fact]
-        public void Job7_DeleteAllAfterConfirmation()
+        public void DeleteAllAfterConfirmation()
         {
             using (Printer printer = new Printer("hde1", "lorrerio"))
             using (Gui gui = new Gui())
@@ -163,7 +163,7 @@ namespace Animation_Manager.Tests
 
         //HD E 1 nie podaje listy: w polu są animacje zaprogramowane w tej sesji, nazwę można też wpisać
         [Fact]
-        public void Job8And9_ActiveWithItsSecondsThenTurnedOff()
+        public void ActiveWithItsSecondsThenTurnedOff()
         {
             using (Printer printer = new Printer("hde1", "xml"))
             using (Gui gui = new Gui())
@@ -192,7 +192,7 @@ namespace Animation_Manager.Tests
 
         //LORRERIO: ENQ i #n po RS232; XML: <enq/> i <error action="get"> po TCP/IP
         [Fact]
-        public void Job17_RefusedDeleteIsPrintedWithTheErrorsPolishName()
+        public void RefusedDeleteIsPrintedWithTheErrorsPolishName()
         {
             foreach (bool xml in new[] { false, true })
                 using (Printer printer = new Printer("hde1", xml ? "xml" : "lorrerio"))

@@ -4,7 +4,7 @@ using Xunit;
 
 namespace Animation_Manager.Tests
 {
-    //zadania 2, 3 i 4: połączenie przez RS232, automatyczne wykrycie drukarki, TCP/IP
+    //połączenie przez RS232, automatyczne wykrycie drukarki, TCP/IP
     public class ConnectionTests
     {
         //od powitania do wyboru rodzaju połączenia dla HD E

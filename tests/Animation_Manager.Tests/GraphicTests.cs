@@ -11,7 +11,7 @@ using Xunit;
 
 namespace Animation_Manager.Tests
 {
-    //zadania 10, 11, 15 i 16: grafiki w HD E, Bono E, Delio i Deon, reklamy Bono E
+    //grafiki w HD E, Bono E, Delio i Deon, reklamy Bono E
     public class GraphicTests
     {
         static string Bmp(int w, int h, Action<Graphics> draw)

@@ -7,7 +7,7 @@ using Position = Animation_Manager.PlaylistGraphicForm.PlaylistPosition;
 
 namespace Animation_Manager.Tests
 {
-    //zadania 12, 13 i 14: listy odtwarzania HD E 2/3/ONLINE
+    //listy odtwarzania HD E 2/3/ONLINE
     public class PlaylistTests
     {
         //rozkaz wysłany łączem programu w jego protokole (przygotowanie drukarki)
@@ -56,7 +56,7 @@ namespace Animation_Manager.Tests
         }
 
         [Fact]
-        public void Job12_ReadsPositionsEditsTwoAndReadsThemBack()
+        public void ReadsPositionsEditsTwoAndReadsThemBack()
         {
             using (Printer printer = new Printer("hde3", "xml"))
             using (Gui gui = new Gui())
@@ -117,7 +117,7 @@ namespace Animation_Manager.Tests
         }
 
         [Fact]
-        public void Job13_RemovesAllPlaylistsAndReadsThemEmpty()
+        public void RemovesAllPlaylistsAndReadsThemEmpty()
         {
             using (Printer printer = new Printer("online", "lorrerio"))
             using (Gui gui = new Gui())
@@ -135,7 +135,7 @@ namespace Animation_Manager.Tests
         }
 
         [Fact]
-        public void Job14_ActivatesThePlaylist()
+        public void ActivatesThePlaylist()
         {
             using (Printer printer = new Printer("hde2", "xml"))
             using (Gui gui = new Gui())
