@@ -653,8 +653,8 @@ namespace Animation_Manager
                     this.textOpenDialogBonoAnimation.Text = Path.GetFileName(newOFD.FileName);
                     MemoryStream backup = new MemoryStream();
                     Bonologo.Save(backup, System.Drawing.Imaging.ImageFormat.Bmp);
-                    int width = 132;
-                    int height = 64;
+                    int width = BonoScreen.ScreenWidth;
+                    int height = BonoScreen.ScreenHeight;
                     if (Bonologo.Width > width || Bonologo.Height > height)
                     {
                         int newWidth = width;
